@@ -1,0 +1,686 @@
+using UnityEngine;
+
+public partial class mainmenu : MonoBehaviour
+{
+	public virtual void doscroll()
+	{
+		bool isOn = true;
+		if (GameControl.promotion == false && GameControl.updateavailable == false)
+		{
+			if (GameControl.ismobile == isOn)
+			{
+				deltax = deltax + (fingerx - lastx);
+				if (handseq > 0 && handseq < 4)
+				{
+					if (deltax < -30 || deltax > 30)
+					{
+						handin = false;
+					}
+				}
+				lastx = fingerx;
+				deltay = deltay + (fingery - lasty);
+				lasty = fingery;
+				if (deltay > -10 && deltay < 10)
+				{
+				}
+				else
+				{
+					if (ismoving == isOn)
+					{
+						if (handseq > 25 && handseq < 30)
+						{
+							handin = false;
+						}
+					}
+				}
+			}
+			else
+			{
+				if (pressed == 1)
+				{
+					deltax = deltax + (Input.mousePosition.x - lastx);
+					lastx = Input.mousePosition.x;
+					deltay = deltay + (Input.mousePosition.y - lasty);
+					lasty = Input.mousePosition.y;
+				}
+			}
+			deltax = deltax * 0.95f;
+			deltay = deltay * 0.95f;
+			GameControl.targetx = GameControl.targetx + (deltax * 0.15f * Time.deltaTime);
+			if (GameControl.targetx > 0)
+			{
+				GameControl.targetx = GameControl.targetx * 0.9f;
+			}
+			if (GameControl.targetx < GameControl.maxmenuright)
+			{
+				GameControl.targetx = GameControl.targetx - ((GameControl.targetx - GameControl.maxmenuright) / 10);
+			}
+			GameControl.targety = GameControl.targety + (deltay * 0.15f * Time.deltaTime);
+			if (GameControl.targety < 0)
+			{
+				GameControl.targety = GameControl.targety - ((GameControl.targety - 0) / 10);
+			}
+			if (GameControl.targety > maxbannery)
+			{
+				GameControl.targety = GameControl.targety - ((GameControl.targety - maxbannery) / 10);
+			}
+		}
+	}
+	public virtual void checktouch()
+	{
+		bool isOn = true;
+		if (GameControl.ismobile == isOn)
+		{
+			System.Int32 touchIndex= 0;
+			Touch[] touches= Input.touches;
+			System.Int32 touchCount= touches.Length;
+			for (; touchIndex < touchCount; touchIndex++)
+			{
+				if (touches[touchIndex].phase == TouchPhase.Began)
+				{
+					touchfinger = touches[touchIndex].fingerId;
+					deltax = 0;
+					deltay = 0;
+					fingerx = touches[touchIndex].position.x;
+					fingery = touches[touchIndex].position.y;
+					firstx = touches[touchIndex].position.x;
+					lastx = touches[touchIndex].position.x;
+					lasty = touches[touchIndex].position.y;
+					ismoving = false;
+				}
+				if (touches[touchIndex].phase == TouchPhase.Moved)
+				{
+					if (touchfinger == touches[touchIndex].fingerId)
+					{
+						ismoving = true;
+						fingerx = touches[touchIndex].position.x;
+						fingery = touches[touchIndex].position.y;
+					}
+				}
+				if (touches[touchIndex].phase == TouchPhase.Ended)
+				{
+					ismoving = false;
+					if (menuin == isOn)
+					{
+						if (Mathf.Abs(firstx - lastx) < 3)
+						{
+							fingerx = touches[touchIndex].position.x;
+							fingery = touches[touchIndex].position.y;
+							checkrelease();
+						}
+					}
+					else
+					{
+						if (morgamesin == isOn)
+						{
+							if (Mathf.Abs(deltay) < 30)
+							{
+								fingerx = touches[touchIndex].position.x;
+								fingery = touches[touchIndex].position.y;
+								checkrelease();
+							}
+						}
+						else
+						{
+							fingerx = touches[touchIndex].position.x;
+							fingery = touches[touchIndex].position.y;
+							checkrelease();
+						}
+					}
+				}
+			}
+		}
+		else
+		{
+			if (Input.GetButtonUp("Fire1") && pressed == 1)
+			{
+				pressed = -1;
+				if (Mathf.Abs(firstx - lastx) < 2)
+				{
+					fingerx = Input.mousePosition.x;
+					fingery = Input.mousePosition.y;
+					checkrelease();
+				}
+			}
+			if (Input.GetButtonDown("Fire1") && loadlevel == 0 && pressed == (-1))
+			{
+				pressed = 1;
+				deltax = 0;
+				deltay = 0;
+				firstx = Input.mousePosition.x;
+				lastx = Input.mousePosition.x;
+				firsty = Input.mousePosition.y;
+				lasty = Input.mousePosition.y;
+			}
+		}
+	}
+	public virtual void showremoveads()
+	{
+		bool isOn = true;
+		if (GameControl.gamename == "b01")
+		{
+			if (GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.vungle == isOn)
+			{
+				getallsin = getallsin + (Time.deltaTime * 8);
+				System.Single textX= obj[5].transform.position.x + 9.75f;
+				{
+					Vector3 _obj_transform_position_ = getalltext.transform.position;
+					_obj_transform_position_.x = textX;
+					getalltext.transform.position = _obj_transform_position_;
+				}
+				System.Single textY= obj[5].transform.position.y + 2.25f;
+				{
+					Vector3 _obj_transform_position_ = getalltext.transform.position;
+					_obj_transform_position_.y = textY;
+					getalltext.transform.position = _obj_transform_position_;
+				}
+				System.Single picX= obj[5].transform.position.x + 9.75f;
+				{
+					Vector3 _obj_transform_position_ = getallpic.transform.position;
+					_obj_transform_position_.x = picX;
+					getallpic.transform.position = _obj_transform_position_;
+				}
+				System.Single picY= obj[5].transform.position.y - 2.25f;
+				{
+					Vector3 _obj_transform_position_ = getallpic.transform.position;
+					_obj_transform_position_.y = picY;
+					getallpic.transform.position = _obj_transform_position_;
+				}
+				getallpic.SetColor(new Color(1f, 1f, 1f, 0.9f + (Mathf.Sin(getallsin) * 0.1f)));
+				getalltext.SetColor(new Color(1f, 1f, 1f, 0.9f + (Mathf.Sin(getallsin) * 0.1f)));
+			}
+			else
+			{
+				System.Int32 adsHiddenY= -50;
+				{
+					Vector3 _remove_ads_transform_position_ = remove_ads.transform.position;
+					_remove_ads_transform_position_.y = adsHiddenY;
+					remove_ads.transform.position = _remove_ads_transform_position_;
+				}
+				System.Int32 textHiddenY= -50;
+				{
+					Vector3 _getalltext_transform_position_ = getalltext.transform.position;
+					_getalltext_transform_position_.y = textHiddenY;
+					getalltext.transform.position = _getalltext_transform_position_;
+				}
+				System.Int32 picHiddenY= -50;
+				{
+					Vector3 _getallpic_transform_position_ = getallpic.transform.position;
+					_getallpic_transform_position_.y = picHiddenY;
+					getallpic.transform.position = _getallpic_transform_position_;
+				}
+			}
+		}
+		if (GameControl.gamename == "d01")
+		{
+			if (GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.showiads == isOn || GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.vungle == isOn)
+			{
+				getallsin = getallsin + (Time.deltaTime * 8);
+				System.Single textX= obj[6].transform.position.x + 5.75f;
+				{
+					Vector3 _obj_transform_position_ = getalltext.transform.position;
+					_obj_transform_position_.x = textX;
+					getalltext.transform.position = _obj_transform_position_;
+				}
+				System.Single textY= obj[6].transform.position.y + 1.25f;
+				{
+					Vector3 _obj_transform_position_ = getalltext.transform.position;
+					_obj_transform_position_.y = textY;
+					getalltext.transform.position = _obj_transform_position_;
+				}
+				System.Single picX= obj[6].transform.position.x + 5.75f;
+				{
+					Vector3 _obj_transform_position_ = getallpic.transform.position;
+					_obj_transform_position_.x = picX;
+					getallpic.transform.position = _obj_transform_position_;
+				}
+				System.Single picY= obj[6].transform.position.y - 3.25f;
+				{
+					Vector3 _obj_transform_position_ = getallpic.transform.position;
+					_obj_transform_position_.y = picY;
+					getallpic.transform.position = _obj_transform_position_;
+				}
+				getallpic.SetColor(new Color(1f, 1f, 1f, 0.9f + (Mathf.Sin(getallsin) * 0.1f)));
+				getalltext.SetColor(new Color(1f, 1f, 1f, 0.9f + (Mathf.Sin(getallsin) * 0.1f)));
+			}
+			else
+			{
+				System.Int32 textHiddenY= -50;
+				{
+					Vector3 _getalltext_transform_position_ = getalltext.transform.position;
+					_getalltext_transform_position_.y = textHiddenY;
+					getalltext.transform.position = _getalltext_transform_position_;
+				}
+				System.Int32 picHiddenY= -50;
+				{
+					Vector3 _getallpic_transform_position_ = getallpic.transform.position;
+					_getallpic_transform_position_.y = picHiddenY;
+					getallpic.transform.position = _getallpic_transform_position_;
+				}
+			}
+		}
+		if (GameControl.gamename == "f01")
+		{
+			if (GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.showiads == isOn || GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.vungle == isOn)
+			{
+				getallsin = getallsin + (Time.deltaTime * 8);
+				System.Single textX= obj[6].transform.position.x + 5.5f;
+				{
+					Vector3 _obj_transform_position_ = getalltext.transform.position;
+					_obj_transform_position_.x = textX;
+					getalltext.transform.position = _obj_transform_position_;
+				}
+				System.Single textY= obj[6].transform.position.y + 2.5f;
+				{
+					Vector3 _obj_transform_position_ = getalltext.transform.position;
+					_obj_transform_position_.y = textY;
+					getalltext.transform.position = _obj_transform_position_;
+				}
+				System.Single picX= obj[6].transform.position.x + 5.5f;
+				{
+					Vector3 _obj_transform_position_ = getallpic.transform.position;
+					_obj_transform_position_.x = picX;
+					getallpic.transform.position = _obj_transform_position_;
+				}
+				System.Single picY= obj[6].transform.position.y - 1.5f;
+				{
+					Vector3 _obj_transform_position_ = getallpic.transform.position;
+					_obj_transform_position_.y = picY;
+					getallpic.transform.position = _obj_transform_position_;
+				}
+				getallpic.SetColor(new Color(1f, 1f, 1f, 0.8f + (Mathf.Sin(getallsin) * 0.1f)));
+				getalltext.SetColor(new Color(1f, 1f, 1f, 0.8f + (Mathf.Sin(getallsin) * 0.1f)));
+			}
+			else
+			{
+				System.Int32 textHiddenY= -50;
+				{
+					Vector3 _getalltext_transform_position_ = getalltext.transform.position;
+					_getalltext_transform_position_.y = textHiddenY;
+					getalltext.transform.position = _getalltext_transform_position_;
+				}
+				System.Int32 picHiddenY= -50;
+				{
+					Vector3 _getallpic_transform_position_ = getallpic.transform.position;
+					_getallpic_transform_position_.y = picHiddenY;
+					getallpic.transform.position = _getallpic_transform_position_;
+				}
+			}
+		}
+		if (GameControl.gamename == "e01")
+		{
+			if (GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.showiads == isOn || GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.vungle == isOn)
+			{
+				getallsin = getallsin + (Time.deltaTime * 8);
+				System.Single textX= obj[11].transform.position.x + 6f;
+				{
+					Vector3 _obj_transform_position_ = getalltext.transform.position;
+					_obj_transform_position_.x = textX;
+					getalltext.transform.position = _obj_transform_position_;
+				}
+				System.Single textY= obj[11].transform.position.y + 5;
+				{
+					Vector3 _obj_transform_position_ = getalltext.transform.position;
+					_obj_transform_position_.y = textY;
+					getalltext.transform.position = _obj_transform_position_;
+				}
+				System.Single picX= obj[11].transform.position.x + 6f;
+				{
+					Vector3 _obj_transform_position_ = getallpic.transform.position;
+					_obj_transform_position_.x = picX;
+					getallpic.transform.position = _obj_transform_position_;
+				}
+				System.Single picY= obj[11].transform.position.y + 1;
+				{
+					Vector3 _obj_transform_position_ = getallpic.transform.position;
+					_obj_transform_position_.y = picY;
+					getallpic.transform.position = _obj_transform_position_;
+				}
+				getallpic.SetColor(new Color(1f, 1f, 1f, 0.8f + (Mathf.Sin(getallsin) * 0.2f)));
+				getalltext.SetColor(new Color(1f, 1f, 1f, 0.8f + (Mathf.Sin(getallsin) * 0.2f)));
+			}
+			else
+			{
+				System.Int32 textHiddenY= -50;
+				{
+					Vector3 _getalltext_transform_position_ = getalltext.transform.position;
+					_getalltext_transform_position_.y = textHiddenY;
+					getalltext.transform.position = _getalltext_transform_position_;
+				}
+				System.Int32 picHiddenY= -50;
+				{
+					Vector3 _getallpic_transform_position_ = getallpic.transform.position;
+					_getallpic_transform_position_.y = picHiddenY;
+					getallpic.transform.position = _getallpic_transform_position_;
+				}
+			}
+		}
+	}
+	public virtual void animatestripes()
+	{
+		if (currenttime > stripetime + 1500)
+		{
+			stripetime = currenttime;
+			RandomStripeIndex = UnityEngine.Random.Range(0, 8);
+			if (stripmode[RandomStripeIndex] == 0)
+			{
+				stripmode[RandomStripeIndex] = 1;
+			}
+		}
+		loopIndex = 0;
+		for (; loopIndex < stripes.Length ; loopIndex++)
+		{
+			if (stripmode[loopIndex] == 1)
+			{
+				stripes[loopIndex].Hide(false);
+				stripa[loopIndex] = stripa[loopIndex] + (0.1f * Time.deltaTime);
+				stripes[loopIndex].SetColor(new Color(1f, 1f, 1f, stripa[loopIndex]));
+				if (stripa[loopIndex] > 0.25f)
+				{
+					stripmode[loopIndex] = 2;
+				}
+			}
+			if (stripmode[loopIndex] == 2)
+			{
+				stripes[loopIndex].Hide(false);
+				stripa[loopIndex] = stripa[loopIndex] - (0.1f * Time.deltaTime);
+				stripes[loopIndex].SetColor(new Color(1f, 1f, 1f, stripa[loopIndex]));
+				if (stripa[loopIndex] <= 0)
+				{
+					stripmode[loopIndex] = 0;
+				}
+			}
+		}
+	}
+	public virtual void rescalebuttons()
+	{
+		System.Single moregamesX= moregames.transform.localScale.x - ((moregames.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _moregames_transform_localScale_ = moregames.transform.localScale;
+			_moregames_transform_localScale_.x = moregamesX;
+			moregames.transform.localScale = _moregames_transform_localScale_;
+		}
+		System.Single moregamesY= moregames.transform.localScale.y - ((moregames.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _moregames_transform_localScale_ = moregames.transform.localScale;
+			_moregames_transform_localScale_.y = moregamesY;
+			moregames.transform.localScale = _moregames_transform_localScale_;
+		}
+		System.Single infoX= info.transform.localScale.x - ((info.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _info_transform_localScale_ = info.transform.localScale;
+			_info_transform_localScale_.x = infoX;
+			info.transform.localScale = _info_transform_localScale_;
+		}
+		System.Single infoY= info.transform.localScale.y - ((info.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _info_transform_localScale_ = info.transform.localScale;
+			_info_transform_localScale_.y = infoY;
+			info.transform.localScale = _info_transform_localScale_;
+		}
+		System.Single buttonbackX= buttonback.transform.localScale.x - ((buttonback.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _buttonback_transform_localScale_ = buttonback.transform.localScale;
+			_buttonback_transform_localScale_.x = buttonbackX;
+			buttonback.transform.localScale = _buttonback_transform_localScale_;
+		}
+		System.Single buttonbackY= buttonback.transform.localScale.y - ((buttonback.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _buttonback_transform_localScale_ = buttonback.transform.localScale;
+			_buttonback_transform_localScale_.y = buttonbackY;
+			buttonback.transform.localScale = _buttonback_transform_localScale_;
+		}
+		System.Single icon1X= icon1.transform.localScale.x - ((icon1.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _icon1_transform_localScale_ = icon1.transform.localScale;
+			_icon1_transform_localScale_.x = icon1X;
+			icon1.transform.localScale = _icon1_transform_localScale_;
+		}
+		System.Single icon1Y= icon1.transform.localScale.y - ((icon1.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _icon1_transform_localScale_ = icon1.transform.localScale;
+			_icon1_transform_localScale_.y = icon1Y;
+			icon1.transform.localScale = _icon1_transform_localScale_;
+		}
+		System.Single icon2X= icon2.transform.localScale.x - ((icon2.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _icon2_transform_localScale_ = icon2.transform.localScale;
+			_icon2_transform_localScale_.x = icon2X;
+			icon2.transform.localScale = _icon2_transform_localScale_;
+		}
+		System.Single icon2Y= icon2.transform.localScale.y - ((icon2.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _icon2_transform_localScale_ = icon2.transform.localScale;
+			_icon2_transform_localScale_.y = icon2Y;
+			icon2.transform.localScale = _icon2_transform_localScale_;
+		}
+		System.Single icon3X= icon3.transform.localScale.x - ((icon3.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _icon3_transform_localScale_ = icon3.transform.localScale;
+			_icon3_transform_localScale_.x = icon3X;
+			icon3.transform.localScale = _icon3_transform_localScale_;
+		}
+		System.Single icon3Y= icon3.transform.localScale.y - ((icon3.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _icon3_transform_localScale_ = icon3.transform.localScale;
+			_icon3_transform_localScale_.y = icon3Y;
+			icon3.transform.localScale = _icon3_transform_localScale_;
+		}
+		System.Single appofthedayX= appoftheday_back.transform.localScale.x - ((appoftheday_back.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _appoftheday_back_transform_localScale_ = appoftheday_back.transform.localScale;
+			_appoftheday_back_transform_localScale_.x = appofthedayX;
+			appoftheday_back.transform.localScale = _appoftheday_back_transform_localScale_;
+		}
+		System.Single appofthedayY= appoftheday_back.transform.localScale.y - ((appoftheday_back.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _appoftheday_back_transform_localScale_ = appoftheday_back.transform.localScale;
+			_appoftheday_back_transform_localScale_.y = appofthedayY;
+			appoftheday_back.transform.localScale = _appoftheday_back_transform_localScale_;
+		}
+		System.Single updateX= updateavailable_back.transform.localScale.x - ((updateavailable_back.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _updateavailable_back_transform_localScale_ = updateavailable_back.transform.localScale;
+			_updateavailable_back_transform_localScale_.x = updateX;
+			updateavailable_back.transform.localScale = _updateavailable_back_transform_localScale_;
+		}
+		System.Single updateY= updateavailable_back.transform.localScale.y - ((updateavailable_back.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _updateavailable_back_transform_localScale_ = updateavailable_back.transform.localScale;
+			_updateavailable_back_transform_localScale_.y = updateY;
+			updateavailable_back.transform.localScale = _updateavailable_back_transform_localScale_;
+		}
+		System.Single bookBackX= book_back.transform.localScale.x - ((book_back.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _book_back_transform_localScale_ = book_back.transform.localScale;
+			_book_back_transform_localScale_.x = bookBackX;
+			book_back.transform.localScale = _book_back_transform_localScale_;
+		}
+		System.Single bookBackY= book_back.transform.localScale.y - ((book_back.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _book_back_transform_localScale_ = book_back.transform.localScale;
+			_book_back_transform_localScale_.y = bookBackY;
+			book_back.transform.localScale = _book_back_transform_localScale_;
+		}
+		System.Single buttonBookX= button_book.transform.localScale.x - ((button_book.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _button_book_transform_localScale_ = button_book.transform.localScale;
+			_button_book_transform_localScale_.x = buttonBookX;
+			button_book.transform.localScale = _button_book_transform_localScale_;
+		}
+		System.Single buttonBookY= button_book.transform.localScale.y - ((button_book.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _button_book_transform_localScale_ = button_book.transform.localScale;
+			_button_book_transform_localScale_.y = buttonBookY;
+			button_book.transform.localScale = _button_book_transform_localScale_;
+		}
+		System.Single restoreX= button_restore.transform.localScale.x - ((button_restore.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _button_restore_transform_localScale_ = button_restore.transform.localScale;
+			_button_restore_transform_localScale_.x = restoreX;
+			button_restore.transform.localScale = _button_restore_transform_localScale_;
+		}
+		System.Single restoreY= button_restore.transform.localScale.y - ((button_restore.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _button_restore_transform_localScale_ = button_restore.transform.localScale;
+			_button_restore_transform_localScale_.y = restoreY;
+			button_restore.transform.localScale = _button_restore_transform_localScale_;
+		}
+		System.Single newgameX= newgame_back.transform.localScale.x - ((newgame_back.transform.localScale.x - 1) / 10);
+		{
+			Vector3 _newgame_back_transform_localScale_ = newgame_back.transform.localScale;
+			_newgame_back_transform_localScale_.x = newgameX;
+			newgame_back.transform.localScale = _newgame_back_transform_localScale_;
+		}
+		System.Single newgameY= newgame_back.transform.localScale.y - ((newgame_back.transform.localScale.y - 1) / 10);
+		{
+			Vector3 _newgame_back_transform_localScale_ = newgame_back.transform.localScale;
+			_newgame_back_transform_localScale_.y = newgameY;
+			newgame_back.transform.localScale = _newgame_back_transform_localScale_;
+		}
+		if (GameControl.gamename != "b01")
+		{
+			System.Single infoBackX= fuhuinfoback.transform.localScale.x - ((fuhuinfoback.transform.localScale.x - 1) / 10);
+			{
+				Vector3 _fuhuinfoback_transform_localScale_ = fuhuinfoback.transform.localScale;
+				_fuhuinfoback_transform_localScale_.x = infoBackX;
+				fuhuinfoback.transform.localScale = _fuhuinfoback_transform_localScale_;
+			}
+			System.Single infoBackY= fuhuinfoback.transform.localScale.y - ((fuhuinfoback.transform.localScale.y - 1) / 10);
+			{
+				Vector3 _fuhuinfoback_transform_localScale_ = fuhuinfoback.transform.localScale;
+				_fuhuinfoback_transform_localScale_.y = infoBackY;
+				fuhuinfoback.transform.localScale = _fuhuinfoback_transform_localScale_;
+			}
+		}
+	}
+	public virtual void placestars(System.Single xx, System.Single yy)
+	{
+		loopIndex = 0;
+		for (; loopIndex < 6; loopIndex++)
+		{
+			System.Single starX= xx;
+			{
+				Vector3 _stars_loopIndex__transform_position_ = stars[loopIndex].transform.position;
+				_stars_loopIndex__transform_position_.x = starX;
+				stars[loopIndex].transform.position = _stars_loopIndex__transform_position_;
+			}
+			System.Single starY= yy;
+			{
+				Vector3 _stars_loopIndex__transform_position_ = stars[loopIndex].transform.position;
+				_stars_loopIndex__transform_position_.y = starY;
+				stars[loopIndex].transform.position = _stars_loopIndex__transform_position_;
+			}
+			stars[loopIndex].SetColor(new Color(1f, 1f, 1f, 0f));
+			System.Single starZ= StarDepth - 1;
+			{
+				Vector3 _stars_loopIndex__transform_position_ = stars[loopIndex].transform.position;
+				_stars_loopIndex__transform_position_.z = starZ;
+				stars[loopIndex].transform.position = _stars_loopIndex__transform_position_;
+			}
+			stars[loopIndex].Hide(false);
+			starmode = 1;
+			starrotation = 0f;
+			starrotationspeed = 100f;
+			starscal = 0.25f;
+			staralpha = 0f;
+			starspeed = 6f;
+			starani = true;
+		}
+	}
+	public virtual void animatestars()
+	{
+		starrotation = starrotation - (Time.deltaTime * starrotationspeed);
+		starrotationspeed *= 0.96f;
+		if (starmode == 1)
+		{
+			if (staralpha < 1)
+			{
+				staralpha = staralpha + 0.05f;
+			}
+			starscal = starscal - ((starscal - 2) / 5);
+			if (starscal > 1.95f)
+			{
+				starmode = 2;
+			}
+			starspeed *= 0.98f;
+		}
+		loopIndex = 0;
+		for (; loopIndex < 6; loopIndex++)
+		{
+			stars[loopIndex].transform.eulerAngles = new Vector3(0, 0, starrotation);
+			stars[loopIndex].SetColor(new Color(1f, 1f, 1f, staralpha));
+			stars[loopIndex].transform.localScale = new Vector3(starscal * 0.5f, starscal * 0.5f, 1f);
+		}
+		stars[0].transform.localScale = new Vector3(starscal, starscal, 1f);
+		System.Single star1X= stars[1].transform.position.x - (starspeed * Time.deltaTime);
+		{
+			Vector3 _stars_1__transform_position_ = stars[1].transform.position;
+			_stars_1__transform_position_.x = star1X;
+			stars[1].transform.position = _stars_1__transform_position_;
+		}
+		System.Single star1Y= stars[1].transform.position.y + (starspeed * Time.deltaTime);
+		{
+			Vector3 _stars_1__transform_position_ = stars[1].transform.position;
+			_stars_1__transform_position_.y = star1Y;
+			stars[1].transform.position = _stars_1__transform_position_;
+		}
+		System.Single star2X= stars[2].transform.position.x + (starspeed * Time.deltaTime);
+		{
+			Vector3 _stars_2__transform_position_ = stars[2].transform.position;
+			_stars_2__transform_position_.x = star2X;
+			stars[2].transform.position = _stars_2__transform_position_;
+		}
+		System.Single star2Y= stars[2].transform.position.y + (starspeed * Time.deltaTime);
+		{
+			Vector3 _stars_2__transform_position_ = stars[2].transform.position;
+			_stars_2__transform_position_.y = star2Y;
+			stars[2].transform.position = _stars_2__transform_position_;
+		}
+		System.Single star3X= stars[3].transform.position.x - (starspeed * Time.deltaTime);
+		{
+			Vector3 _stars_3__transform_position_ = stars[3].transform.position;
+			_stars_3__transform_position_.x = star3X;
+			stars[3].transform.position = _stars_3__transform_position_;
+		}
+		System.Single star3Y= stars[3].transform.position.y - (starspeed * Time.deltaTime);
+		{
+			Vector3 _stars_3__transform_position_ = stars[3].transform.position;
+			_stars_3__transform_position_.y = star3Y;
+			stars[3].transform.position = _stars_3__transform_position_;
+		}
+		System.Single star4X= stars[4].transform.position.x + (starspeed * Time.deltaTime);
+		{
+			Vector3 _stars_4__transform_position_ = stars[4].transform.position;
+			_stars_4__transform_position_.x = star4X;
+			stars[4].transform.position = _stars_4__transform_position_;
+		}
+		System.Single star4Y= stars[4].transform.position.y - (starspeed * Time.deltaTime);
+		{
+			Vector3 _stars_4__transform_position_ = stars[4].transform.position;
+			_stars_4__transform_position_.y = star4Y;
+			stars[4].transform.position = _stars_4__transform_position_;
+		}
+		if (starmode == 2)
+		{
+			if (starscal > 0)
+			{
+				starscal *= 0.96f;
+			}
+			if (staralpha > 0)
+			{
+				staralpha = staralpha - 0.025f;
+				if (staralpha <= 0)
+				{
+					loopIndex = 0;
+					for (; loopIndex < 6; loopIndex++)
+					{
+						stars[loopIndex].Hide(true);
+					}
+					starani = false;
+				}
+			}
+			starspeed *= 0.9f;
+		}
+	}
+}

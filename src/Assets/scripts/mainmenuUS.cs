@@ -1,0 +1,522 @@
+using UnityEngine;
+
+public partial class mainmenu : MonoBehaviour {
+
+	public void Update () {
+		if(GameControl.unlocked < 1 && GameControl.finishedgame == true && GameControl.numberofplays > 3){
+			if(GameControl.fiftypercent == true){
+				var startpos = fiftycontainer.transform.position;
+				startpos.y = 0;
+				fiftycontainer.transform.position = startpos;
+				if(fiftyalpha < 1){
+					fiftyalpha += 0.1f;
+					fiftysprite.SetColor(new Color(1,1,1,fiftyalpha));
+					fiftyback.SetColor(new Color(1,1,1,fiftyalpha));
+					fiftybackground.SetColor(new Color(1,1,1,fiftyalpha));
+				}
+				var scaleme = fiftycontainer.transform.localScale.x - ((fiftycontainer.transform.localScale.x - 1)/10);
+				var scalevec = fiftycontainer.transform.localScale;
+				scalevec.x = scaleme;
+				fiftycontainer.transform.localScale = scalevec;
+				var scaleme2 = fiftycontainer.transform.localScale.y - ((fiftycontainer.transform.localScale.y - 1)/10);
+				var scalevec2 = fiftycontainer.transform.localScale;
+				scalevec2.y = scaleme2;
+				fiftycontainer.transform.localScale = scalevec2;
+			}else{
+				if(fiftyalpha > 0){
+					fiftyalpha -= 0.1f;
+					fiftysprite.SetColor(new Color(1,1,1,fiftyalpha));
+					fiftyback.SetColor(new Color(1,1,1,fiftyalpha));
+					fiftybackground.SetColor(new Color(1,1,1,fiftyalpha));
+					var scaleme3 = 0.5f+(fiftyalpha*0.5f);
+					var scalevec3 = fiftycontainer.transform.localScale;
+					scalevec3.x = scaleme3;
+					fiftycontainer.transform.localScale = scalevec3;
+					var scaleme4 = 0.5f+(fiftyalpha*0.5f);
+					var scalevec4 = fiftycontainer.transform.localScale;
+					scalevec4.y = scaleme4;
+					fiftycontainer.transform.localScale = scalevec4;
+					if(fiftyalpha <= 0){
+						var startpos2 = -50;
+						var startpos3 = fiftycontainer.transform.position;
+						startpos3.y = startpos2;
+						fiftycontainer.transform.position = startpos3;
+					}
+				}
+			}
+		}
+		if(specialnews == true){
+			spbanner = specialpromotion-1;
+			var startpos5 = 0;
+			var startpos6 = specialcontainer.transform.position;
+			startpos6.y = startpos5;
+			specialcontainer.transform.position = startpos6;
+
+			specialbanners[spbanner].transform.position = new Vector3(0, 0, -8);
+			specialhead.PlayAnim(GameControl.language);
+
+			if(specialapha < 1){
+				specialapha += 0.05f;
+				specialbackground.SetColor(new Color(1,1,1,specialapha));
+				specialbanners[spbanner].SetColor(new Color(1,1,1,specialapha));
+			}
+			specialzoom = specialzoom * 0.9f;
+			var scaleme6 = 1.9f+specialzoom;
+			var scalevec6 = specialbanners[spbanner].transform.localScale;
+			scalevec6.x = scaleme6;
+			specialbanners[spbanner].transform.localScale = scalevec6;
+			var scaleme7 = 1.9f+specialzoom;
+			var scalevec7 = specialbanners[spbanner].transform.localScale;
+			scalevec7.y = scaleme7;
+			specialbanners[spbanner].transform.localScale = scalevec7;
+			if(specialzoom < 0.1f && specialbuttonalpha < 1) specialbuttonalpha += 0.1f;
+
+			specialsin += Time.deltaTime * 5;
+			specialhead.SetColor(new Color(1,1,1,specialapha*0.75f+Mathf.Sin(specialsin)*0.25f));
+			specialbackbutton.SetColor(new Color(1,1,1,specialbuttonalpha));
+		}else{
+			if(specialapha > 0){
+				specialapha -= 0.025f;
+				var scaleme2 = specialbanners[spbanner].transform.localScale.x*0.95f;
+				var scalevec2 = specialbanners[spbanner].transform.localScale;
+				scalevec2.x = scaleme2;
+				specialbanners[spbanner].transform.localScale = scalevec2;
+				var scaleme3 = specialbanners[spbanner].transform.localScale.y*0.95f;
+				var scalevec3 = specialbanners[spbanner].transform.localScale;
+				scalevec3.y = scaleme3;
+				specialbanners[spbanner].transform.localScale = scalevec3;
+				specialbanners[spbanner].SetColor(new Color(1,1,1,specialapha));
+				specialbackground.SetColor(new Color(1,1,1,specialapha));
+				specialbackbutton.SetColor(new Color(1,1,1,specialapha));
+				specialhead.SetColor(new Color(1,1,1,specialapha));
+				if(specialapha <= 0){
+					var recalcilateyourbase = -50;
+					var serviceme = specialcontainer.transform.position;
+					serviceme.y = recalcilateyourbase;
+					specialcontainer.transform.position = serviceme;
+				}
+			}
+		}
+		if(GameControl.gamename == "b01"){
+			var scaleme4 = remove_ads.transform.localScale.x - ((remove_ads.transform.localScale.x - 1)/10);
+			var scalevec4 = remove_ads.transform.localScale;
+			scalevec4.x = scaleme4;
+			remove_ads.transform.localScale = scalevec4;
+			var scaleme5 = remove_ads.transform.localScale.y - ((remove_ads.transform.localScale.y - 1)/10);
+			var scalevec5 = remove_ads.transform.localScale;
+			scalevec5.y = scaleme5;
+			remove_ads.transform.localScale = scalevec5;
+			hover = hover + Time.deltaTime;
+			var scaleme6 = 1-(Mathf.Sin(hover) * 0.02f);
+			var scalevec6 = moregames.transform.localScale;
+			scalevec6.x = scaleme6;
+			moregames.transform.localScale = scalevec6;
+			var scaleme7 = 1-(Mathf.Sin(hover) * 0.02f);
+			var scalevec7 = moregames.transform.localScale;
+			scalevec7.y = scaleme7;
+			moregames.transform.localScale = scalevec7;
+
+			var scaleme8 = 1-(Mathf.Cos(hover) * 0.02f);
+			var scalevec8 = b_text.transform.localScale;
+			scalevec8.x = scaleme8;
+			b_text.transform.localScale = scalevec8;
+			var scaleme9 = 1-(Mathf.Cos(hover) * 0.02f);
+			var scalevec9 = b_text.transform.localScale;
+			scalevec9.y = scaleme9;
+			b_text.transform.localScale = scalevec9;
+		}
+		if(GameControl.game == 4){
+			for(loopIndex=0;loopIndex<fluffyclouds.Length;loopIndex++){
+				var scaleme10 = fluffyclouds[loopIndex].transform.position.x - (Time.deltaTime * (loopIndex+1) * 0.025f);
+				var scalevec10 = fluffyclouds[loopIndex].transform.position;
+				scalevec10.x = scaleme10;
+				fluffyclouds[loopIndex].transform.position = scalevec10;
+				if(fluffyclouds[loopIndex].transform.position.x < -25){
+					var recalc = 25;
+					var recalcpos = fluffyclouds[loopIndex].transform.position;
+					recalcpos.x = recalc;
+					fluffyclouds[loopIndex].transform.position = recalcpos;
+				}
+			}
+		}
+		if(GameControl.finishedgame == true && GameControl.numberofplays > 2 && GameControl.bootups > 1 && GameControl.unlocked != 1 && GameControl.gamename != "c01" && GameControl.gamename != "g01"){
+			remove_ads.Hide(false);
+			remove_ads_l.Hide(false);
+			GameControl.removeadsactiv = 1;
+			playvungle();
+		}
+
+		if(newgamein == true){
+			var startpos7 = 0;
+			var startpos8 = newgamescontainer.transform.position;
+			startpos8.y = startpos7;
+			newgamescontainer.transform.position = startpos8;
+
+			var scaleme11 = banner.transform.localScale.x - ((banner.transform.localScale.x - 1.2f)/10);
+			var scalevec11 = banner.transform.localScale;
+			scalevec11.x = scaleme11;
+			banner.transform.localScale = scalevec11;
+			var scaleme12 = banner.transform.localScale.y - ((banner.transform.localScale.y - 1.2f)/10);
+			var scalevec12 = banner.transform.localScale;
+			scalevec12.y = scaleme12;
+			banner.transform.localScale = scalevec12;
+
+			var scaleme13 = newgamescontainer.transform.localScale.x - ((newgamescontainer.transform.localScale.x - 1)/10);
+			var scalevec13 = newgamescontainer.transform.localScale;
+			scalevec13.x = scaleme13;
+			newgamescontainer.transform.localScale = scalevec13;
+			var scaleme14 = newgamescontainer.transform.localScale.y - ((newgamescontainer.transform.localScale.y - 1)/10);
+			var scalevec14 = newgamescontainer.transform.localScale;
+			scalevec14.y = scaleme14;
+			newgamescontainer.transform.localScale = scalevec14;
+			if(newgamesalpha < 1){
+				newgamesalpha += 0.1f;
+				whiteback_newgame.SetColor(new Color(1,1,1,newgamesalpha));
+				newgame_back.SetColor(new Color(1,1,1,newgamesalpha));
+			}
+		}else{
+			if(newgamesalpha > 0){
+				newgamesalpha -= 0.05f;
+				var scaleme15 = banner.transform.localScale.x*0.95f;
+				var scalevec15 = banner.transform.localScale;
+				scalevec15.x = scaleme15;
+				banner.transform.localScale = scalevec15;
+				var scaleme16 = banner.transform.localScale.y*0.95f;
+				var scalevec16 = banner.transform.localScale;
+				scalevec16.y = scaleme16;
+				banner.transform.localScale = scalevec16;
+				whiteback_newgame.SetColor(new Color(1,1,1,newgamesalpha));
+				newgame_back.SetColor(new Color(1,1,1,newgamesalpha));
+			}else{
+				var startpos9 = -50;
+				var startpos10 = newgamescontainer.transform.position;
+				startpos10.y = startpos9;
+				newgamescontainer.transform.position = startpos10;
+			}
+		}
+		if(ratin == true){
+
+			if(handseq == 22){
+				rate.Hide(false);
+				if(ratalpha < 1){
+					ratalpha += 0.025f;
+					rate.SetColor(new Color(1,1,1,ratalpha));
+				}
+			}
+			if(rateouttime > 0 && currenttime > rateouttime) ratin = false;
+		}else{
+			if(ratalpha > 0){
+				ratalpha -= 0.025f;
+				rate.SetColor(new Color(1,1,1,ratalpha));
+				if(ratalpha <= 0) rate.Hide(true);
+			}	
+		}
+
+		if(GameControl.newgame == 0 && !GameControl.updateavailable && !GameControl.promotion && !specialnews && PlayerPrefs.GetInt("tutorial1") !=1){
+			PlayerPrefs.SetInt("tutorial1", 1);
+			handtime = (Time.time*1000)+2000;
+			handin = true;
+			handseq = 1;
+		}
+
+		if(GameControl.newgame == 2 && newhand == false){
+			newhand = true;
+			Debug.Log("handseq_17");
+			handtime = (Time.time*1000)+1000;
+			handin = true;
+			handseq = 17;
+		}
+		if(handseq > 0) showhand();
+
+		anihand();
+
+
+		if(buystarsactive == true){
+			waiter++;
+			if(waiter > 25 && starnumber < buystars.Length) starnumber++;
+			for(loopIndex=0;loopIndex<starnumber;loopIndex++){
+				buystars[loopIndex].Hide(false);
+				bsscale[loopIndex] = bsscale[loopIndex] + 0.025f;
+				var scaleme17 = bsscale[loopIndex];
+				var scalevec17 = buystars[loopIndex].transform.localScale;
+				scalevec17.x = scaleme17;
+				buystars[loopIndex].transform.localScale = scalevec17;
+				var scaleme18 = bsscale[loopIndex];
+				var scalevec18 = buystars[loopIndex].transform.localScale;
+				scalevec18.y = scaleme18;
+				buystars[loopIndex].transform.localScale = scalevec18;
+				buystars[loopIndex].transform.eulerAngles = new Vector3(0, 0, -(bsscale[loopIndex]*5)*(bsscale[loopIndex]*5));
+				if(bsscale[loopIndex] > 2){
+					bsalpha[loopIndex] = bsalpha[loopIndex] - 0.025f;
+					buystars[loopIndex].SetColor(new Color(1,1,1,bsalpha[loopIndex]));
+					if(bsalpha[loopIndex] <=0) buystars[loopIndex].Hide(true);
+					if(bsalpha[starnumber] <=0){
+						buystarsactive = false;
+						for(loopIndex=0;loopIndex<starnumber;loopIndex++) buystars[loopIndex].Hide(true);
+					}
+				}
+			}
+		}
+
+
+		if(GameControl.fireworks == 1){
+			GameControl.askforreviewafterunlock = 2;
+			GameControl.targetx = -28;
+			menuin = true;
+			bubblesin = true;
+			infoin = false;
+			PlayerPrefs.SetInt("blocklocalnotification", 1);
+			buystarsactive = true;
+			GameControl.fireworks = 2;
+			if(GameControl.gamename != "g01") {
+				var startpos11 = -50;
+				var startpos12 = getallcontainer.transform.position;
+				startpos12.y = startpos11;
+				getallcontainer.transform.position = startpos12;
+			}
+			audioControl.sfx(0);
+			music.audio.volume = 0;
+			restartmusic = currenttime + 10000;
+			restartvol = 0;
+			restart = true;
+		}
+
+		if(restart == true && currenttime > restartmusic){
+			if(restartvol < 0.75f){
+				restartvol += 0.05f;
+				music.audio.volume = restartvol;
+			}else{
+				restart = false;
+			}
+		}
+
+
+		if(inappmessage != ""){
+			inappmessagesprites[GameControl.language].Hide(false);
+			inappback.Hide(false);
+			if(inappmessage == "error") inappmessagesprites[GameControl.language].PlayAnim(0);
+			if(inappmessage == "failed") inappmessagesprites[GameControl.language].PlayAnim(1);
+			if(inappmessage == "restoringFailed") inappmessagesprites[GameControl.language].PlayAnim(2);
+			if(currenttime > inapptimeout){
+				GameControl.sellprocess = false;
+				inappmessagesprites[GameControl.language].Hide(true);
+				inappback.Hide(true);
+				inappmessage = "";
+			}
+		}
+
+
+		if(GameControl.sellprocess == true){
+			var startpos13 = 0;
+			var startpos14 = buyme_container.transform.position;
+			startpos14.y = startpos13;
+			buyme_container.transform.position = startpos14;
+			lightblue.Hide(false);
+			if(lightbluealpha < 1){
+				lightbluealpha += 0.1f;
+				lightblue.SetColor(new Color(1,1,1,lightbluealpha));
+			}
+		}else{
+			storeloading = false;
+			if(lightbluealpha > 0){
+				lightbluealpha -= 0.1f;
+				lightblue.SetColor(new Color(1,1,1,lightbluealpha));
+				if(lightbluealpha <= 0) {
+					lightblue.Hide(true);
+					var startpos15 = -50;
+					var startpos16 = buyme_container.transform.position;
+					startpos16.y = startpos15;
+					buyme_container.transform.position = startpos16;
+				}
+			}
+		}
+
+		if(storeloading == true){
+			loadingstorecircle.Hide(false);
+			var startpos17 = 0;
+			var startpos18 = loadingstorecircle.transform.position;
+			startpos18.y = startpos17;
+			loadingstorecircle.transform.position = startpos18;
+			if(circlealpha < 1){
+				circlealpha += 0.1f;
+				loadingstorecircle.SetColor(new Color(1,1,1,circlealpha));
+				var scaleme19 = 0.5f+(circlealpha*0.5f);
+				var scalevec19 = loadingstorecircle.transform.localScale;
+				scalevec19.x = scaleme19;
+				loadingstorecircle.transform.localScale = scalevec19;
+				var scaleme20 = 0.5f+(circlealpha*0.5f);
+				var scalevec20 = loadingstorecircle.transform.localScale;
+				scalevec20.y = scaleme20;
+				loadingstorecircle.transform.localScale = scalevec20;
+			}
+			if(currenttime > cirecletime+60){
+				cirecletime = currenttime;
+				circlespin = circlespin + 30;
+				loadingstorecircle.transform.eulerAngles = new Vector3(0, 0, circlespin);
+			} 
+		}else{
+			if(circlealpha > 0){
+				circlealpha -= 0.1f;
+				loadingstorecircle.SetColor(new Color(1,1,1,circlealpha));
+				if(circlealpha <= 0) {
+					loadingstorecircle.Hide(true);
+					var startpos19 = -150;
+					var startpos20 = loadingstorecircle.transform.position;
+					startpos20.y = startpos19;
+					loadingstorecircle.transform.position = startpos20;
+				}
+			}
+		}
+
+		if(GameControl.menu == "storecontact"){
+			storeloading = true;
+		}
+		if(GameControl.menu == "storeFailed"){
+			GameControl.menu = "";
+			inappmessage = "failed";
+			inappmessagealpha = 0;
+			inapptimeout = currenttime + 5000;
+			storeloading = false;
+		}
+		if(GameControl.menu == "store cancelled"){
+			GameControl.menu = "";
+			storeloading = false;
+			GameControl.sellprocess = false;
+		}
+		if(GameControl.androidtimeout != 0 && currenttime > GameControl.androidtimeout){
+			GameControl.sellprocess = false;
+			storeloading = false;
+			GameControl.androidtimeout = 0;
+		}
+		if(GameControl.menu == "NO Billing supported") GameControl.menu = "storeFailed";
+		currenttime = Time.time*1000;
+		if(!GameControl.sellprocess){
+			doshowbook();
+			checkupdateavailable();
+			showappofftheday();
+			domenus();
+			checktouch();
+			doscroll();
+			doloadlevel();
+			rescalebuttons();
+			hidepadlocks();
+		}
+		dorestart();
+		if(sellit == true){
+			var startpos21 = 0;
+			var startpos22 = buyme_container.transform.position;
+			startpos22.y = startpos21;
+			buyme_container.transform.position = startpos22;
+			if(bumbstatus == 0){
+				buttonpercentage = 0.9f;
+				obj[bumb].transform.localScale = new Vector3(buttonpercentage, buttonpercentage, 1);
+				placestars(obj[bumb].transform.position.x, obj[bumb].transform.position.y);
+				starani = true;
+				audioControl.sfx(6);
+				bumbstatus = 1;
+			}
+			if(bumbstatus == 1){
+				buttonpercentage = buttonpercentage - ((buttonpercentage - 1)/20);
+				obj[bumb].transform.localScale = new Vector3(buttonpercentage, buttonpercentage, 1);
+				if(buttonpercentage > 0.99f) bumbstatus = -1;
+			}
+		}
+		if(starani) animatestars();
+		specials();
+	}
+
+	public void doshowbook(){
+		if(showbook == true){
+			if(bookmode == 0){
+				book_back.Hide(true);
+				var scaleme = bookcontainer.transform.position.y - ((bookcontainer.transform.position.y - 0)/10);
+				var scalevec = bookcontainer.transform.position;
+				scalevec.y = scaleme;
+				bookcontainer.transform.position = scalevec;
+				var scaleme2 = bookcontainer.transform.localScale.x - (((bookcontainer.transform.localScale.x - 1) / 20));
+				var scalevec2 = bookcontainer.transform.localScale;
+				scalevec2.x = scaleme2;
+				bookcontainer.transform.localScale = scalevec2;
+				var scaleme3 = bookcontainer.transform.localScale.y - (((bookcontainer.transform.localScale.y - 1) / 20));
+				var scalevec3 = bookcontainer.transform.localScale;
+				scalevec3.y = scaleme3;
+				bookcontainer.transform.localScale = scalevec3;
+				if(bookcontainer.transform.localScale.x != 0){
+					if(bookcontainer.transform.localScale.y > 0.99f){
+						book_back.Hide(false);
+						if(GameControl.newsticker > 0){
+							if(GameControl.gamename == "b01"){
+								placestars(book3ds[GameControl.newsticker].transform.position.x, book3ds[GameControl.newsticker].transform.position.y);
+							}else{
+								placestars(bookcolorsprites[GameControl.newsticker].transform.position.x, bookcolorsprites[GameControl.newsticker].transform.position.y);
+							}
+							starani = true;
+							audioControl.sfx(7);
+							if(PlayerPrefs.GetInt("tutorial3") != 1){
+								PlayerPrefs.SetInt("tutorial3", 1);
+								handtime = (Time.time*1000)+250;
+								handin = true;
+								handseq = 13;
+							}
+						} 
+						bookmode = 1;	
+					}
+				}
+			}
+			if(bookmode == 1) {
+				if(GameControl.newsticker > 0){
+					if(newstickeralpha < 1){
+						newstickeralpha += 0.02f;
+						if(GameControl.gamename == "b01"){
+							book3ds[GameControl.newsticker].renderer.enabled = true;	
+						}else{
+							bookcolorsprites[GameControl.newsticker].Hide(false);
+							bookcolorsprites[GameControl.newsticker].SetColor(new Color(1,1,1,newstickeralpha));
+						}
+					}else{
+						GameControl.newsticker = 0;
+					}
+				}
+				if(bookbackalpha < 1){
+					bookbackalpha += 0.05f;
+					book_back.SetColor(new Color(1,1,1,bookbackalpha));
+				}
+			}
+		}else{
+			if(bookcontainer.transform.position.y > -12){
+				bookshrink++;
+				if(bookcontainer.transform.localScale.x < 0.9f && bookbackalpha > 0){
+					bookbackalpha -= 0.1f;
+					book_back.SetColor(new Color(1,1,1,bookbackalpha));
+				}
+				if(bookcontainer.transform.localScale.x > 0.1f){
+					var scaleme4 = bookcontainer.transform.localScale.x - (bookshrink * 0.05f * Time.deltaTime);
+					var scalevec4 = bookcontainer.transform.localScale;
+					scalevec4.x = scaleme4;
+					bookcontainer.transform.localScale = scalevec4;
+					var scaleme5 = bookcontainer.transform.localScale.y - (bookshrink * 0.05f * Time.deltaTime);
+					var scalevec5 = bookcontainer.transform.localScale;
+					scalevec5.y = scaleme5;
+					bookcontainer.transform.localScale = scalevec5;
+				}else{
+					var rescaleme = 0.1f;
+					var rescalevec1 = bookcontainer.transform.localScale;
+					rescalevec1.x = rescaleme;
+					bookcontainer.transform.localScale = rescalevec1;
+					var rescaleme2 = 0.1f;
+					var rescalevec2 = bookcontainer.transform.localScale;
+					rescalevec2.y = rescaleme2;
+					bookcontainer.transform.localScale = rescalevec2;
+					var startpos23 = -50;
+					var rescalevec23 = bookcontainer.transform.position;
+					rescalevec23.y = startpos23;
+					bookcontainer.transform.position = rescalevec23;
+				}
+				var scaleme6 = bookcontainer.transform.position.y - (bookshrink * 0.4f * Time.deltaTime);
+				var scalevec6 = bookcontainer.transform.position;
+				scalevec6.y = scaleme6;
+				bookcontainer.transform.position = scalevec6;
+			}
+		}
+	}
+}
