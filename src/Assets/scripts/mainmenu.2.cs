@@ -496,6 +496,8 @@ public partial class mainmenu : MonoBehaviour
                 }
             }
         }
+
+        StartCoroutine(checknewbanner());
     }
 
     public void playvungle()
