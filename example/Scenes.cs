@@ -97,11 +97,13 @@ public static class Scenes
 			menu.obj[index] = Make("obj" + index.ToString("00"), (index - 1) * spacing, 1f);
 			menu.obj[index].AddComponent<Collider>();
 		}
+		// The banners that slide to x 0 in the more-games panel lie behind the buttons (in Unity their panel hides them).
 		float[] bannerRows = { 6.5f, 4f, -1.5f, -4f, -6.5f };
 		menu.more_banners = new PackedSprite[7];
 		for (int index = 0; index < menu.more_banners.Length; index++)
 		{
 			menu.more_banners[index] = index < bannerRows.Length ? Sprite("banner_" + (index + 1), 0f, bannerRows[index]) : Sprite("banner_" + (index + 1), 50f, 50f);
+			menu.more_banners[index].transform.position.z = 1f;
 			Clickable(menu.more_banners[index].gameObject, index < bannerRows.Length);
 		}
 		Wire(menu, new Dictionary<string, int>

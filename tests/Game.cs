@@ -93,10 +93,10 @@ public sealed class Game : IDisposable
 		return this;
 	}
 
-	// Starts the game and waits through the splash into the menu.
+	// Starts the game and waits through the splash into the menu, until the puzzles have flown in.
 	public Game Menu(string game = "b01", string store = "google", string input = "touch")
 	{
-		return Start(game, store, input).Do("wait 2.5");
+		return Start(game, store, input).Do("wait 4.5");
 	}
 
 	public Game Do(params string[] commands)
@@ -126,6 +126,11 @@ public sealed class Game : IDisposable
 	public static GameObject Seen(string name)
 	{
 		return GameObject.Find(name);
+	}
+
+	public static Vector3 At(string name)
+	{
+		return GameObject.Find(name).transform.position;
 	}
 
 	public static PackedSprite Sprite(string name)
