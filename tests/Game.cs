@@ -118,6 +118,17 @@ public sealed class Game : IDisposable
 		return this;
 	}
 
+	// Solves the puzzle, then pops 20 of the bubbles, which ends it and goes back to the menu.
+	public Game Finish()
+	{
+		Solve();
+		for (int bubble = 0; bubble < 20; bubble++)
+		{
+			Do("tap bubble(Clone)");
+		}
+		return Do("wait 1");
+	}
+
 	public static Vector3 Spot(int piece)
 	{
 		return new Vector3(-6.5f + piece % 4 * 2.5f + 2f, 3.5f - piece / 4 * 3f - 2f, 0f);
