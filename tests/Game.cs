@@ -118,11 +118,11 @@ public sealed class Game : IDisposable
 		return this;
 	}
 
-	// Solves the puzzle, then pops 20 of the bubbles, which ends it and goes back to the menu.
+	// Solves the puzzle, then pops bubbles until 20 popped end it and the game goes back to the menu.
 	public Game Finish()
 	{
-		Solve();
-		for (int bubble = 0; bubble < 20; bubble++)
+		Solve().Do("wait 0.1");
+		while (Application.loadedLevelName.Contains("_puzzle") && GameObject.Find("bubble(Clone)") != null)
 		{
 			Do("tap bubble(Clone)");
 		}
