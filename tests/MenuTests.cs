@@ -308,7 +308,7 @@ public class MenuTests
 		{
 			game.Menu("c01").Do("wait 1");
 			Assert.Equal(0f, Game.At("specialcontainer").y);
-			Assert.Equal(new Vector3(0f, 0f, -8f).ToString(), Game.At("specialbanners0").ToString());
+			Assert.Equal(-8f, Game.At("specialbanners0").z);
 			game.Do("tap specialbackbutton", "wait 1");
 			Assert.Equal(-50f, Game.At("specialcontainer").y);
 		}

@@ -8,9 +8,7 @@ using UnityEngine;
 
 public enum GooglePurchaseState
 {
-	Purchased,
-	Canceled,
-	Refunded
+	Purchased
 }
 
 public class GooglePurchase

@@ -11,7 +11,7 @@ namespace UnityEngine
 	{
 		internal bool destroyed;
 
-		public virtual string name { get; set; }
+		public string name { get; set; }
 
 		public static void Destroy(Object obj)
 		{
@@ -138,35 +138,9 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 
-		public override string name
-		{
-			get { return gameObject.name; }
-			set { gameObject.name = value; }
-		}
-
 		public Transform transform
 		{
 			get { return gameObject.transform; }
-		}
-
-		public AudioSource audio
-		{
-			get { return gameObject.audio; }
-		}
-
-		public Renderer renderer
-		{
-			get { return gameObject.renderer; }
-		}
-
-		public Collider collider
-		{
-			get { return gameObject.collider; }
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
 		}
 	}
 
@@ -261,8 +235,6 @@ namespace UnityEngine
 	// A box centred on its object: 2x2 units times the object's localScale.
 	public class Collider : Component
 	{
-		public bool enabled = true;
-
 		internal bool Holds(float x, float y)
 		{
 			Vector3 centre = transform.position;

@@ -113,7 +113,7 @@ namespace UnityEngine
 
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			return new Ray { origin = ScreenToWorldPoint(new Vector3(position.x, position.y, 0f)), direction = new Vector3(0f, 0f, 1f) };
+			return new Ray { origin = ScreenToWorldPoint(new Vector3(position.x, position.y, 0f)) };
 		}
 
 		public Vector3 ScreenToWorldPoint(Vector3 position)
@@ -136,7 +136,7 @@ namespace UnityEngine
 			foreach (GameObject candidate in Player.objects)
 			{
 				Collider box = candidate.collider;
-				if (candidate.destroyed || !candidate.active || box == null || !box.enabled || !box.Holds(ray.origin.x, ray.origin.y))
+				if (candidate.destroyed || !candidate.active || box == null || !box.Holds(ray.origin.x, ray.origin.y))
 				{
 					continue;
 				}
