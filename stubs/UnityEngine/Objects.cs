@@ -26,7 +26,7 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
+			GameObject source = ((Component)original).gameObject;
 			GameObject copy = new GameObject(source.name + "(Clone)");
 			copy.tag = source.tag;
 			copy.active = source.active;
@@ -44,10 +44,6 @@ namespace UnityEngine
 					}
 					copy.Attach(clone);
 				}
-			}
-			if (original is GameObject)
-			{
-				return copy;
 			}
 			return copy.GetComponent(original.GetType());
 		}
