@@ -6,8 +6,9 @@ using UnityEngine;
 
 public static class Host
 {
-	// STORE sets the store flags as that store's build would; touch runs as on the phone, mouse as in the editor.
-	public static void Start(string game, string store, string input)
+	// STORE sets the store flags as that store's build would; touch runs as on the phone, mouse as in the editor,
+	// web as the web player on the page at url.
+	public static void Start(string game, string store, string input, string url = null)
 	{
 		Player.Reset();
 		GameControl.storeisamazon = store == "amazon";
@@ -15,6 +16,11 @@ public static class Host
 		if (input == "touch")
 		{
 			Application.platform = RuntimePlatform.Android;
+		}
+		if (input == "web")
+		{
+			Application.isWebPlayer = true;
+			Application.absoluteURL = url;
 		}
 		Scenes.game = game;
 		Player.sceneBuilder = Scenes.Build;

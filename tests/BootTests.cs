@@ -207,18 +207,17 @@ public class BootTests
 	}
 
 	[Theory]
-	[InlineData(true, "http://elsewhere.example/game.html", "empty")]
-	[InlineData(true, "http://www.puzzlestudio.example/game.html", "splash")]
-	[InlineData(false, "http://elsewhere.example/game.html", "splash")]
-	public void DomainCheckEmptiesTheGameOnOtherSites(bool webPlayer, string url, string scene)
+	[InlineData("web", "http://elsewhere.example/game.html", "empty")]
+	[InlineData("web", "http://www.puzzlestudio.example/puzzles/game.html", "f01_mainmenu")]
+	[InlineData("touch", null, "f01_mainmenu")]
+	public void DomainCheckEmptiesTheGameOnOtherSites(string input, string url, string scene)
 	{
 		using (Game game = new Game())
 		{
-			game.Start("f01");
-			Application.isWebPlayer = webPlayer;
-			Application.absoluteURL = url;
-			game.Do("wait 0.1");
+			game.Start("f01", "google", input, url).Do("wait 3");
 			Assert.Equal(scene, Application.loadedLevelName);
+			Assert.Equal(scene == "empty", game.Output.Contains("[scene] empty"));
+			Assert.Equal(scene != "empty", game.Output.Contains("[scene] f01_mainmenu"));
 		}
 	}
 

@@ -87,9 +87,9 @@ public sealed class Game : IDisposable
 		return this;
 	}
 
-	public Game Start(string game = "b01", string store = "google", string input = "touch")
+	public Game Start(string game = "b01", string store = "google", string input = "touch", string url = null)
 	{
-		Host.Start(game, store, input);
+		Host.Start(game, store, input, url);
 		return this;
 	}
 
