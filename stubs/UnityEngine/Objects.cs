@@ -195,7 +195,6 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
-		internal byte[] bytes;
 	}
 
 	public class Renderer : Component

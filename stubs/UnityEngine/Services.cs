@@ -312,12 +312,7 @@ namespace UnityEngine
 				{
 					if (Path.GetFileNameWithoutExtension(entry.FullName) == name)
 					{
-						MemoryStream bytes = new MemoryStream();
-						using (Stream data = entry.Open())
-						{
-							data.CopyTo(bytes);
-						}
-						return new Texture { name = name, bytes = bytes.ToArray() };
+						return new Texture { name = name };
 					}
 				}
 			}
