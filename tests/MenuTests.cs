@@ -1,6 +1,9 @@
 // The menu's jobs: playing a puzzle, scrolling, the info panel, more games, the sticker book, the popups, hands, sound.
+using System;
 using System.IO;
 using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -197,10 +200,12 @@ public class MenuTests
 		}
 	}
 
-	[Fact]
-	public void NewBannerIsShownSavedAndOpened()
+	[Theory]
+	[InlineData("none", "market://details?id=new.game")]
+	[InlineData("http://www.lanrodex.com/promo.html", "http://www.lanrodex.com/promo.html")]
+	public void NewBannerIsShownSavedAndOpened(string second, string opened)
 	{
-		using (Game game = new Game().Saved("tutorial5", 1).Settings(Game.CarsSettings, 5, "android", "2", "market://details?id=new.game", "none", "none").Web(Game.CarsBanner, Bundle()))
+		using (Game game = new Game().Saved("tutorial5", 1).Settings(Game.CarsSettings, 5, "android", "2", "market://details?id=new.game", "none", second).Web(Game.CarsBanner, Bundle()))
 		{
 			game.Menu("b01").Do("wait 0.5");
 			Assert.Equal("banner", Game.Seen("bannerclick").renderer.material.mainTexture.name);
@@ -213,8 +218,29 @@ public class MenuTests
 			Assert.Equal(0f, Game.At("newgamescontainer").y);
 			Assert.Equal(2, PlayerPrefs.GetInt("newgamecount"));
 			game.Do("tap bannerclick");
-			Assert.Contains("[open] market://details?id=new.game", game.Output);
+			Assert.Contains("[open] " + opened, game.Output);
 		}
+	}
+
+	[Fact]
+	public void BannerDownloadThatTimesOutIsFetchedAgainOnTheNextMenu()
+	{
+		TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+		silent.Start();
+		using (Game game = new Game().Saved("tutorial5", 1).Settings(Game.CarsSettings, 5, "android", "2", "market://details?id=new.game", "none", "none").Web(Game.CarsBanner, Bundle()))
+		{
+			game.Start("b01").Do("wait 1");
+			string root = Environment.GetEnvironmentVariable("WWW_ROOT");
+			Environment.SetEnvironmentVariable("WWW_ROOT", null);
+			GameControl.bannerassetbundle_url = "http://" + silent.LocalEndpoint + "/banner.assetbundle";
+			game.Do("wait 4.5");
+			Environment.SetEnvironmentVariable("WWW_ROOT", root);
+			GameControl.bannerassetbundle_url = Game.CarsBanner;
+			game.Do("tap obj01", "wait 2", "tap icon_back", "wait 2");
+			Assert.Equal("banner", Game.Seen("bannerclick").renderer.material.mainTexture.name);
+			Assert.DoesNotContain("[error]", game.Output);
+		}
+		silent.Stop();
 	}
 
 	[Fact]

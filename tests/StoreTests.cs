@@ -71,6 +71,8 @@ public class StoreTests
 			Assert.Equal(1, PlayerPrefs.GetInt("isunlocked"));
 			Assert.Equal(1, PlayerPrefs.GetInt("blocklocalnotification"));
 			Assert.False(Game.Sprite("buystars0").hidden);
+			game.Do("wait 1");
+			Assert.False(Game.Sprite("buystars9").hidden);
 			Assert.Equal(0, Reviews(game.Output));
 			game.Do("tap obj06", "wait 3");
 			Assert.Equal("b01_puzzle6", Application.loadedLevelName);

@@ -250,7 +250,7 @@ public partial class mainmenu : MonoBehaviour {
 					bsalpha[loopIndex] = bsalpha[loopIndex] - 0.025f;
 					buystars[loopIndex].SetColor(new Color(1,1,1,bsalpha[loopIndex]));
 					if(bsalpha[loopIndex] <=0) buystars[loopIndex].Hide(true);
-					if(bsalpha[starnumber] <=0){
+					if(bsalpha[starnumber-1] <=0){
 						buystarsactive = false;
 						for(loopIndex=0;loopIndex<starnumber;loopIndex++) buystars[loopIndex].Hide(true);
 					}

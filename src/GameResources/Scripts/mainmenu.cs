@@ -32,7 +32,7 @@ public partial class mainmenu : MonoBehaviour {
                 yield return null;
             }
 
-     		if (GameControl.PendingBundle == null) yield break;
+     		if (GameControl.PendingBundle == null || !GameControl.PendingBundle.isDone) yield break;
 
    			if (GameControl.PendingBundle.error != null) {
         		Debug.Log("DOWNLOADING ERROR CHECKNEWBANNER");

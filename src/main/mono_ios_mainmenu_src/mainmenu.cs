@@ -457,7 +457,7 @@ bubblesin = true;
 newgamein = false;
 Debug.Log("gc.bannerlink: "+GameControl.bannerlink);
 audioControl.sfx(6);
-if(hit.collider.gameObject.name=="bannerclick_two"&& GameControl.bannerlinktwo.Length>10&& GameControl.bannerlinktwo != "freefor24"){
+if(GameControl.bannerlinktwo.Length>10&& GameControl.bannerlinktwo != "freefor24"){
 PlayerPrefs.SetInt("numberofstarts",0);
 Application.OpenURL(GameControl.bannerlinktwo);
 }else Application.OpenURL(GameControl.bannerlink);
