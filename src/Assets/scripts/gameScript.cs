@@ -1151,11 +1151,10 @@ public class gameScript : MonoBehaviour
 	
 	public virtual void checkpress()
 	{
-		bool flag = true;
 		Debug.Log("checkpress");
 		if (Physics.Raycast(Camera.main.ScreenPointToRay(new Vector3(this.fingerx, this.fingery, 0f)), out this.hit, float.PositiveInfinity))
 		{
-			if (this.outro == flag && this.hit.collider.gameObject.tag == "bubbles")
+			if (this.outro && this.hit.collider.gameObject.tag == "bubbles")
 			{
 				this.bubblecatched++;
 				this.explode.transform.position = this.hit.collider.gameObject.transform.position;
@@ -1330,8 +1329,7 @@ public class gameScript : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
-		if ((GameControl.gamename == "c01" || GameControl.gamename == "b01") && this.gameover == flag)
+		if ((GameControl.gamename == "c01" || GameControl.gamename == "b01") && this.gameover)
 		{
 			if (this.puzzleboxalpha > 0f)
 			{
@@ -1357,7 +1355,7 @@ public class gameScript : MonoBehaviour
 				this.puzzlebox.transform.position = vector2;
 			}
 		}
-		if (GameControl.gamename == "d01" && this.gameover == flag)
+		if (GameControl.gamename == "d01" && this.gameover)
 		{
 			float num5 = 0f;
 			Vector3 position3 = this.foreground.transform.position;
@@ -1377,7 +1375,7 @@ public class gameScript : MonoBehaviour
 			this.showhand();
 		}
 		this.currenttime = Time.time * 1000f;
-		if (this.outro == flag)
+		if (this.outro)
 		{
 			this.choosenbubble = 0;
 			this.lasty = 50f;
@@ -1424,7 +1422,7 @@ public class gameScript : MonoBehaviour
 		}
 		if (!this.ghost)
 		{
-			if (GameControl.ismobile == flag)
+			if (GameControl.ismobile)
 			{
 				int num28 = 0;
 				Touch[] touches = Input.touches;
@@ -1697,7 +1695,7 @@ public class gameScript : MonoBehaviour
 			this.faderfront.transform.position = vector36;
 			if (this.frontalpha < 1f)
 			{
-				if (this.gameover == flag)
+				if (this.gameover)
 				{
 					this.winmusic.audio.volume = this.musicvol - this.frontalpha * this.musicvol;
 				}
@@ -1725,7 +1723,7 @@ public class gameScript : MonoBehaviour
 				Application.LoadLevel(GameControl.gamename + "_mainmenu");
 			}
 		}
-		if (this.gameover == flag)
+		if (this.gameover)
 		{
 			if (GameControl.gamename == "g01" && this.bubbles[this.choosenbubble].transform.position.y > 13f && this.fademode == 0)
 			{
@@ -1773,7 +1771,6 @@ public class gameScript : MonoBehaviour
 	
 	public virtual void specials()
 	{
-		bool flag = true;
 		if (GameControl.game == 4)
 		{
 			for (int num = 0; num < this.fluffyclouds.Length; num++)
@@ -1867,7 +1864,7 @@ public class gameScript : MonoBehaviour
 		position5.x = num18;
 		vector5 = position5;
 		this.ground.transform.position = vector5;
-		if (this.alive != flag)
+		if (!this.alive)
 		{
 			return;
 		}
@@ -2158,7 +2155,6 @@ public class gameScript : MonoBehaviour
 	
 	public virtual void showhand()
 	{
-		bool flag = true;
 		if (this.handseq == 1f)
 		{
 			this.hand.transform.position = new Vector3(-3f, -12f, -25f);
@@ -2631,7 +2627,7 @@ public class gameScript : MonoBehaviour
 				this.hand.transform.position = vector43;
 			}
 		}
-		if (this.handin == flag)
+		if (this.handin)
 		{
 			if (this.handalpha < 1f)
 			{
