@@ -208,21 +208,13 @@ public class gameScript : MonoBehaviour
 		if (GameControl.gamename == "b01")
 		{
 			this.shrink = 0.5f;
-			float num = 4f;
 			Vector3 position = this.endstar.transform.position;
-			float num2 = num;
-			Vector3 vector;
-			position.x = num2;
-			vector = position;
-			this.endstar.transform.position = vector;
+			position.x = 4f;
+			this.endstar.transform.position = position;
 			this.scalefactor = this.pieces[0].transform.localScale.x;
-			float num3 = -50f;
 			Vector3 position2 = this.foreground.transform.position;
-			float num4 = num3;
-			Vector3 vector2;
-			position2.y = num4;
-			vector2 = position2;
-			this.foreground.transform.position = vector2;
+			position2.y = -50f;
+			this.foreground.transform.position = position2;
 			this.musicvol = 1f;
 			this.puzzlebox.Hide(false);
 			this.blackback.Hide(false);
@@ -230,21 +222,13 @@ public class gameScript : MonoBehaviour
 		if (GameControl.gamename == "c01")
 		{
 			this.shrink = 0.5f;
-			float num5 = 4f;
 			Vector3 position3 = this.endstar.transform.position;
-			float num6 = num5;
-			Vector3 vector3;
-			position3.x = num6;
-			vector3 = position3;
-			this.endstar.transform.position = vector3;
+			position3.x = 4f;
+			this.endstar.transform.position = position3;
 			this.scalefactor = this.pieces[0].transform.localScale.x;
-			float num7 = -50f;
 			Vector3 position4 = this.foreground.transform.position;
-			float num8 = num7;
-			Vector3 vector4;
-			position4.y = num8;
-			vector4 = position4;
-			this.foreground.transform.position = vector4;
+			position4.y = -50f;
+			this.foreground.transform.position = position4;
 			this.musicvol = 1f;
 			this.puzzlebox.Hide(false);
 			this.blackback.Hide(false);
@@ -252,34 +236,22 @@ public class gameScript : MonoBehaviour
 		if (GameControl.gamename == "d01")
 		{
 			this.shrink = 0.5f;
-			float num9 = -0.6f;
 			Vector3 position5 = this.endstar.transform.position;
-			float num10 = num9;
-			Vector3 vector5;
-			position5.x = num10;
-			vector5 = position5;
-			this.endstar.transform.position = vector5;
+			position5.x = -0.6f;
+			this.endstar.transform.position = position5;
 			this.scalefactor = this.pieces[0].transform.localScale.x;
-			float num11 = -50f;
 			Vector3 position6 = this.foreground.transform.position;
-			float num12 = num11;
-			Vector3 vector6;
-			position6.y = num12;
-			vector6 = position6;
-			this.foreground.transform.position = vector6;
+			position6.y = -50f;
+			this.foreground.transform.position = position6;
 			this.musicvol = 1f;
 		}
 		Debug.Log("scalefactor: " + this.scalefactor);
 		if (GameControl.gamename == "e01")
 		{
 			this.shrink = 0.5f;
-			float num13 = -0.6f;
 			Vector3 position7 = this.endstar.transform.position;
-			float num14 = num13;
-			Vector3 vector7;
-			position7.x = num14;
-			vector7 = position7;
-			this.endstar.transform.position = vector7;
+			position7.x = -0.6f;
+			this.endstar.transform.position = position7;
 			this.scalefactor = -this.pieces[0].transform.localScale.x;
 			if (this.puzzle > 7)
 			{
@@ -297,20 +269,12 @@ public class gameScript : MonoBehaviour
 		}
 		if (GameControl.iadsoffset == 1)
 		{
-			float num15 = 12.75f;
 			Vector3 position8 = this.icon_back.transform.position;
-			float num16 = num15;
-			Vector3 vector8;
-			position8.x = num16;
-			vector8 = position8;
-			this.icon_back.transform.position = vector8;
-			float num17 = 5.5f;
+			position8.x = 12.75f;
+			this.icon_back.transform.position = position8;
 			Vector3 position9 = this.icon_back.transform.position;
-			float num18 = num17;
-			Vector3 vector9;
-			position9.y = num18;
-			vector9 = position9;
-			this.icon_back.transform.position = vector9;
+			position9.y = 5.5f;
+			this.icon_back.transform.position = position9;
 		}
 		this.ac = (AudioControl)GameObject.Find("AudioC").GetComponent(typeof(AudioControl));
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
@@ -376,13 +340,9 @@ public class gameScript : MonoBehaviour
 				{
 					this.dummys[num23].renderer.material = this.shadow;
 				}
-				float num24 = -50f;
 				Vector3 position10 = this.dummys[num23].transform.position;
-				float num25 = num24;
-				Vector3 vector10;
-				position10.y = num25;
-				vector10 = position10;
-				this.dummys[num23].transform.position = vector10;
+				position10.y = -50f;
+				this.dummys[num23].transform.position = position10;
 			}
 		}
 		if (GameControl.gamename == "d01")
@@ -396,13 +356,9 @@ public class gameScript : MonoBehaviour
 				{
 					this.dummys[num26].renderer.material = this.shadow;
 				}
-				float num27 = -50f;
 				Vector3 position11 = this.dummys[num26].transform.position;
-				float num28 = num27;
-				Vector3 vector11;
-				position11.y = num28;
-				vector11 = position11;
-				this.dummys[num26].transform.position = vector11;
+				position11.y = -50f;
+				this.dummys[num26].transform.position = position11;
 			}
 		}
 		if (GameControl.gamename == "e01")
@@ -416,48 +372,32 @@ public class gameScript : MonoBehaviour
 				{
 					this.dummys[num29].renderer.material = this.shadow;
 				}
-				float num30 = -50f;
 				Vector3 position12 = this.dummys[num29].transform.position;
-				float num31 = num30;
-				Vector3 vector12;
-				position12.y = num31;
-				vector12 = position12;
-				this.dummys[num29].transform.position = vector12;
+				position12.y = -50f;
+				this.dummys[num29].transform.position = position12;
 			}
 		}
 		if (GameControl.gamename == "f01")
 		{
 			this.shrink = 0.7f;
 			this.many = this.pieces.Length;
-			float num32 = 5f;
 			Vector3 position13 = this.endstar.transform.position;
-			float num33 = num32;
-			Vector3 vector13;
-			position13.x = num33;
-			vector13 = position13;
-			this.endstar.transform.position = vector13;
+			position13.x = 5f;
+			this.endstar.transform.position = position13;
 			for (int num34 = 0; num34 < this.dummys.Length; num34++)
 			{
 				this.sx[num34] = this.dummys[num34].transform.position.x;
 				this.sy[num34] = this.dummys[num34].transform.position.y;
-				float num35 = -50f;
 				Vector3 position14 = this.dummys[num34].transform.position;
-				float num36 = num35;
-				Vector3 vector14;
-				position14.y = num36;
-				vector14 = position14;
-				this.dummys[num34].transform.position = vector14;
+				position14.y = -50f;
+				this.dummys[num34].transform.position = position14;
 			}
 			if (this.puzzle == 1)
 			{
 				this.shrink = 0.7f;
-				float num37 = 4.1f;
 				Vector3 position15 = this.endstar.transform.position;
-				float num38 = num37;
-				Vector3 vector15;
-				position15.x = num38;
-				vector15 = position15;
-				this.endstar.transform.position = vector15;
+				position15.x = 4.1f;
+				this.endstar.transform.position = position15;
 			}
 			if (this.puzzle == 2)
 			{
@@ -527,13 +467,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 5;
 				this.shrink = 0.7f;
-				float num39 = 0f;
 				Vector3 position16 = this.endstar.transform.position;
-				float num40 = num39;
-				Vector3 vector16;
-				position16.x = num40;
-				vector16 = position16;
-				this.endstar.transform.position = vector16;
+				position16.x = 0f;
+				this.endstar.transform.position = position16;
 				this.finalx = 4.5f;
 				this.finaly = 0f;
 			}
@@ -563,13 +499,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 8;
 				this.shrink = 0.6f;
-				float num41 = 3.5f;
 				Vector3 position17 = this.endstar.transform.position;
-				float num42 = num41;
-				Vector3 vector17;
-				position17.x = num42;
-				vector17 = position17;
-				this.endstar.transform.position = vector17;
+				position17.x = 3.5f;
+				this.endstar.transform.position = position17;
 				this.finalx = 0.5f;
 				this.finaly = -2.7f;
 			}
@@ -597,13 +529,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 7;
 				this.shrink = 0.6f;
-				float num43 = 0f;
 				Vector3 position18 = this.endstar.transform.position;
-				float num44 = num43;
-				Vector3 vector18;
-				position18.x = num44;
-				vector18 = position18;
-				this.endstar.transform.position = vector18;
+				position18.x = 0f;
+				this.endstar.transform.position = position18;
 				this.finalx = 4.2f;
 				this.finaly = 0f;
 			}
@@ -632,13 +560,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 7;
 				this.shrink = 0.55f;
-				float num45 = 3.5f;
 				Vector3 position19 = this.endstar.transform.position;
-				float num46 = num45;
-				Vector3 vector19;
-				position19.x = num46;
-				vector19 = position19;
-				this.endstar.transform.position = vector19;
+				position19.x = 3.5f;
+				this.endstar.transform.position = position19;
 				this.finalx = 0.2f;
 				this.finaly = -2.5f;
 			}
@@ -663,13 +587,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 5;
 				this.shrink = 0.6f;
-				float num47 = 0f;
 				Vector3 position20 = this.endstar.transform.position;
-				float num48 = num47;
-				Vector3 vector20;
-				position20.x = num48;
-				vector20 = position20;
-				this.endstar.transform.position = vector20;
+				position20.x = 0f;
+				this.endstar.transform.position = position20;
 				this.finalx = 4f;
 				this.finaly = 0f;
 			}
@@ -702,13 +622,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 9;
 				this.shrink = 0.6f;
-				float num49 = 0f;
 				Vector3 position21 = this.endstar.transform.position;
-				float num50 = num49;
-				Vector3 vector21;
-				position21.x = num50;
-				vector21 = position21;
-				this.endstar.transform.position = vector21;
+				position21.x = 0f;
+				this.endstar.transform.position = position21;
 				this.finalx = 3.2f;
 				this.finaly = -1.6f;
 			}
@@ -735,13 +651,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 6;
 				this.shrink = 0.6f;
-				float num51 = -0.5f;
 				Vector3 position22 = this.endstar.transform.position;
-				float num52 = num51;
-				Vector3 vector22;
-				position22.x = num52;
-				vector22 = position22;
-				this.endstar.transform.position = vector22;
+				position22.x = -0.5f;
+				this.endstar.transform.position = position22;
 				this.finalx = 4.3f;
 				this.finaly = 0f;
 			}
@@ -774,13 +686,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 9;
 				this.shrink = 0.6f;
-				float num53 = -1.3f;
 				Vector3 position23 = this.endstar.transform.position;
-				float num54 = num53;
-				Vector3 vector23;
-				position23.x = num54;
-				vector23 = position23;
-				this.endstar.transform.position = vector23;
+				position23.x = -1.3f;
+				this.endstar.transform.position = position23;
 				this.finalx = 5f;
 				this.finaly = 0.2f;
 			}
@@ -813,13 +721,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 9;
 				this.shrink = 0.6f;
-				float num55 = 0f;
 				Vector3 position24 = this.endstar.transform.position;
-				float num56 = num55;
-				Vector3 vector24;
-				position24.x = num56;
-				vector24 = position24;
-				this.endstar.transform.position = vector24;
+				position24.x = 0f;
+				this.endstar.transform.position = position24;
 				this.finalx = 2.7f;
 				this.finaly = -2.15f;
 			}
@@ -848,13 +752,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 7;
 				this.shrink = 0.65f;
-				float num57 = 4f;
 				Vector3 position25 = this.endstar.transform.position;
-				float num58 = num57;
-				Vector3 vector25;
-				position25.x = num58;
-				vector25 = position25;
-				this.endstar.transform.position = vector25;
+				position25.x = 4f;
+				this.endstar.transform.position = position25;
 				this.finalx = 0.7f;
 				this.finaly = -2.2f;
 			}
@@ -885,13 +785,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 8;
 				this.shrink = 0.7f;
-				float num59 = 2f;
 				Vector3 position26 = this.endstar.transform.position;
-				float num60 = num59;
-				Vector3 vector26;
-				position26.x = num60;
-				vector26 = position26;
-				this.endstar.transform.position = vector26;
+				position26.x = 2f;
+				this.endstar.transform.position = position26;
 				this.finalx = 2.4f;
 				this.finaly = -1.3f;
 			}
@@ -924,13 +820,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 9;
 				this.shrink = 0.7f;
-				float num61 = 1f;
 				Vector3 position27 = this.endstar.transform.position;
-				float num62 = num61;
-				Vector3 vector27;
-				position27.x = num62;
-				vector27 = position27;
-				this.endstar.transform.position = vector27;
+				position27.x = 1f;
+				this.endstar.transform.position = position27;
 				this.finalx = 2.3f;
 				this.finaly = -2.8f;
 			}
@@ -963,13 +855,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 9;
 				this.shrink = 0.7f;
-				float num63 = 2f;
 				Vector3 position28 = this.endstar.transform.position;
-				float num64 = num63;
-				Vector3 vector28;
-				position28.x = num64;
-				vector28 = position28;
-				this.endstar.transform.position = vector28;
+				position28.x = 2f;
+				this.endstar.transform.position = position28;
 				this.finalx = 2.5f;
 				this.finaly = 0f;
 			}
@@ -1000,13 +888,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 8;
 				this.shrink = 0.7f;
-				float num65 = 1f;
 				Vector3 position29 = this.endstar.transform.position;
-				float num66 = num65;
-				Vector3 vector29;
-				position29.x = num66;
-				vector29 = position29;
-				this.endstar.transform.position = vector29;
+				position29.x = 1f;
+				this.endstar.transform.position = position29;
 				this.finalx = 3.8f;
 				this.finaly = -3f;
 			}
@@ -1039,13 +923,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 9;
 				this.shrink = 0.7f;
-				float num67 = 1f;
 				Vector3 position30 = this.endstar.transform.position;
-				float num68 = num67;
-				Vector3 vector30;
-				position30.x = num68;
-				vector30 = position30;
-				this.endstar.transform.position = vector30;
+				position30.x = 1f;
+				this.endstar.transform.position = position30;
 				this.finalx = 0f;
 				this.finaly = 0f;
 			}
@@ -1078,13 +958,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 9;
 				this.shrink = 0.7f;
-				float num69 = 1f;
 				Vector3 position31 = this.endstar.transform.position;
-				float num70 = num69;
-				Vector3 vector31;
-				position31.x = num70;
-				vector31 = position31;
-				this.endstar.transform.position = vector31;
+				position31.x = 1f;
+				this.endstar.transform.position = position31;
 				this.finalx = -0.5f;
 				this.finaly = -1.2f;
 			}
@@ -1119,13 +995,9 @@ public class gameScript : MonoBehaviour
 				};
 				this.many = 10;
 				this.shrink = 0.6f;
-				float num71 = 5f;
 				Vector3 position32 = this.endstar.transform.position;
-				float num72 = num71;
-				Vector3 vector32;
-				position32.x = num72;
-				vector32 = position32;
-				this.endstar.transform.position = vector32;
+				position32.x = 5f;
+				this.endstar.transform.position = position32;
 				this.finalx = -0.5f;
 				this.finaly = 0.5f;
 			}
@@ -1134,11 +1006,8 @@ public class gameScript : MonoBehaviour
 		{
 			float num74 = -10f + (float)num73 * 1f;
 			Vector3 position33 = this.pieces[num73].transform.position;
-			float num75 = num74;
-			Vector3 vector33;
-			position33.z = num75;
-			vector33 = position33;
-			this.pieces[num73].transform.position = vector33;
+			position33.z = num74;
+			this.pieces[num73].transform.position = position33;
 		}
 		if (GameControl.gamename == "g01")
 		{
