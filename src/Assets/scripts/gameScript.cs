@@ -1794,17 +1794,11 @@ public class gameScript : MonoBehaviour
 		for (int i = 0; i < 6; i++)
 		{
 			Vector3 position = this.stars[i].transform.position;
-			float num = xx;
-			Vector3 vector;
-			position.x = num;
-			vector = position;
-			this.stars[i].transform.position = vector;
+			position.x = xx;
+			this.stars[i].transform.position = position;
 			Vector3 position2 = this.stars[i].transform.position;
-			float num2 = yy;
-			Vector3 vector2;
-			position2.y = num2;
-			vector2 = position2;
-			this.stars[i].transform.position = vector2;
+			position2.y = yy;
+			this.stars[i].transform.position = position2;
 			this.stars[i].SetColor(new Color(1f, 1f, 1f, 0f));
 			this.stars[i].Hide(false);
 			this.starmode = 1;
