@@ -22,7 +22,7 @@ public class calculate : MonoBehaviour
 		while (i < Extensions.get_length(calc))
 		{
 			all += calc[i];
-			Debug.Log("all: " + (object)all);
+			Debug.Log("all: " + all);
 			i = i + 1;
 		}
 	}
