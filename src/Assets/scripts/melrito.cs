@@ -45,7 +45,7 @@ public class melrito : MonoBehaviour
 		bool flag = true;
 		if (!GameControl.storeisfuhu)
 		{
-			Debug.Log((object)"NOT MELRITO, DEACTIVATION #####################################!");
+			Debug.Log("NOT MELRITO, DEACTIVATION #####################################!");
 			UnityEngine.Object.Destroy(this);
 		}
 		if (GameControl.storeisfuhu == flag)
@@ -103,7 +103,7 @@ public class melrito : MonoBehaviour
 		}
 		else
 		{
-			Debug.Log((object)"STORE IS NOT MELRITO!");
+			Debug.Log("STORE IS NOT MELRITO!");
 		}
 	}
 
@@ -120,7 +120,7 @@ public class melrito : MonoBehaviour
 		{
 			GameControl.version = 1;
 		}
-		Debug.Log((object)("VERSION: " + (object)GameControl.version));
+		Debug.Log("VERSION: " + GameControl.version);
 		GameControl.newgamecount = PlayerPrefs.GetInt("newgamecount");
 		GameControl.unlocked = PlayerPrefs.GetInt("isunlocked");
 		GameControl.firsttime = PlayerPrefs.GetInt("firsttime");
@@ -139,7 +139,7 @@ public class melrito : MonoBehaviour
 		GameControl.stickers = PlayerPrefs.GetString(GameControl.stickersfilename);
 		if (Extensions.get_length(GameControl.stickers) < 2)
 		{
-			Debug.Log((object)"resetstickers");
+			Debug.Log("resetstickers");
 			GameControl.stickers = "00000000000000000000000000000000000000000000000000";
 			PlayerPrefs.SetString(GameControl.stickersfilename, GameControl.stickers);
 			GameControl.numberofstarts = 0;
@@ -147,7 +147,7 @@ public class melrito : MonoBehaviour
 		GameControl.rankings = PlayerPrefs.GetString(GameControl.rankingsfilename);
 		if (Extensions.get_length(GameControl.rankings) < 2)
 		{
-			Debug.Log((object)"resetrankings");
+			Debug.Log("resetrankings");
 			GameControl.rankings = "00000000000000000000000000000000000000000000000000";
 			PlayerPrefs.SetString(GameControl.rankingsfilename, GameControl.rankings);
 		}
@@ -159,21 +159,21 @@ public class melrito : MonoBehaviour
 			PlayerPrefs.SetString("currentbannerlink", GameControl.bannerlink);
 		}
 		GameControl.bannerlinktwo = PlayerPrefs.GetString("bannerlinktwo");
-		Debug.Log((object)("gc.stickersfilename: " + GameControl.stickersfilename + "," + GameControl.stickers));
+		Debug.Log("gc.stickersfilename: " + GameControl.stickersfilename + "," + GameControl.stickers);
 	}
 
 	public virtual IEnumerator getwebVersion()
 	{
 		if (Application.internetReachability == NetworkReachability.NotReachable)
 		{
-			Debug.Log((object)"Version could not be retrieved.");
+			Debug.Log("Version could not be retrieved.");
 			yield break;
 		}
-		Debug.Log((object)"getting data");
+		Debug.Log("getting data");
 		error = false;
 		float Deadline = Time.time + timeout;
 		WWW Request = new WWW(urltextfile);
-		Debug.Log((object)("getting data from: " + urltextfile));
+		Debug.Log("getting data from: " + urltextfile);
 		while (Time.time < Deadline && !Request.isDone)
 		{
 			yield return null;
@@ -181,7 +181,7 @@ public class melrito : MonoBehaviour
 		error = Request.error != null || !(Time.time < Deadline);
 		if (error)
 		{
-			Debug.Log((object)"## Version could not be retrieved");
+			Debug.Log("## Version could not be retrieved");
 		}
 		else if (Extensions.get_length(Request.text) > 5)
 		{
@@ -194,22 +194,22 @@ public class melrito : MonoBehaviour
 				GameControl.newbannerlink = Lines[17];
 				GameControl.status = Lines[18];
 				GameControl.fuhuupdatelink = Lines[19];
-				Debug.Log((object)("MELRITO UPDATE: " + GameControl.fuhuupdatelink));
+				Debug.Log("MELRITO UPDATE: " + GameControl.fuhuupdatelink);
 			}
-			Debug.Log((object)("system: " + system + ";  version: " + GameControl.version + ";  status: " + GameControl.status + ";  link: " + GameControl.newbannerlink));
-			Debug.Log((object)("received banner link: " + GameControl.newbannerlink + ", gc.standardbannerlink: " + GameControl.standardbannerlink));
+			Debug.Log("system: " + system + ";  version: " + GameControl.version + ";  status: " + GameControl.status + ";  link: " + GameControl.newbannerlink);
+			Debug.Log("received banner link: " + GameControl.newbannerlink + ", gc.standardbannerlink: " + GameControl.standardbannerlink);
 			if (Extensions.get_length(GameControl.newbannerlink) > 6 && GameControl.newbannerlink != GameControl.bannerlink && GameControl.newbannerlink != GameControl.standardbannerlink && Extensions.get_length(GameControl.newbannerlink) > 10)
 			{
-				Debug.Log((object)"NEW BANNER! BANNERCOUNT++");
+				Debug.Log("NEW BANNER! BANNERCOUNT++");
 				GameControl.newgame = 1;
 				GameControl.bannercount++;
 			}
-			Debug.Log((object)("NEUESTE VERSION IST V" + GameControl.webversion));
+			Debug.Log("NEUESTE VERSION IST V" + GameControl.webversion);
 			if (GameControl.version < GameControl.webversion)
 			{
 				GameControl.version = GameControl.webversion;
 				PlayerPrefs.SetInt("version", GameControl.version);
-				Debug.Log((object)"UPDATE AVAILABLE!");
+				Debug.Log("UPDATE AVAILABLE!");
 				GameControl.updateavailable = true;
 			}
 		}
