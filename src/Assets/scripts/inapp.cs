@@ -514,8 +514,7 @@ public class inapp : MonoBehaviour
 	}
 	virtual public void Awake()
 	{
-		bool yes=true;
-		if(GameControl.storeisfuhu==yes)
+		if(GameControl.storeisfuhu)
 		{
 			print("IN APP SCRIPT IS ACTIVE, DEACTIVATION #####################################!");
 			Destroy(this);

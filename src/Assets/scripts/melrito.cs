@@ -42,13 +42,12 @@ public class melrito : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		bool flag = true;
 		if (!GameControl.storeisfuhu)
 		{
 			Debug.Log("NOT MELRITO, DEACTIVATION #####################################!");
 			UnityEngine.Object.Destroy(this);
 		}
-		if (GameControl.storeisfuhu == flag)
+		if (GameControl.storeisfuhu)
 		{
 			UnityEngine.Object.DontDestroyOnLoad(this);
 			Screen.sleepTimeout = -1;
