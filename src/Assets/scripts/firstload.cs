@@ -59,7 +59,7 @@ public class firstload : MonoBehaviour
 			GameControl.newgame = 1;
 			Application.LoadLevel(string.Concat(GameControl.gamename, "_mainmenu"));
 		}
-		if (once == flag)
+		if (once)
 		{
 			once = false;
 			starttime = Time.time * 1000f;
