@@ -20,7 +20,7 @@ public class AudioControl : MonoBehaviour
 
 	public GameObject source6;
 
-	private int so;
+	private int sourcenumber;
 
 	private int i;
 
@@ -28,32 +28,32 @@ public class AudioControl : MonoBehaviour
 	{
 		if (GameControl.soundon == 1)
 		{
-			so++;
-			if (so > 5)
+			sourcenumber++;
+			if (sourcenumber > 5)
 			{
-				so = 1;
+				sourcenumber = 1;
 			}
-			if (so == 1)
+			if (sourcenumber == 1)
 			{
 				source1.audio.PlayOneShot(audios[sound]);
 			}
-			if (so == 2)
+			if (sourcenumber == 2)
 			{
 				source2.audio.PlayOneShot(audios[sound]);
 			}
-			if (so == 3)
+			if (sourcenumber == 3)
 			{
 				source3.audio.PlayOneShot(audios[sound]);
 			}
-			if (so == 4)
+			if (sourcenumber == 4)
 			{
 				source4.audio.PlayOneShot(audios[sound]);
 			}
-			if (so == 5)
+			if (sourcenumber == 5)
 			{
 				source5.audio.PlayOneShot(audios[sound]);
 			}
-			if (so == 6)
+			if (sourcenumber == 6)
 			{
 				source6.audio.PlayOneShot(audios[sound]);
 			}
