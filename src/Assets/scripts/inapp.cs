@@ -7,7 +7,7 @@ public class inapp : MonoBehaviour
 {
 	GameControl gc;
 	int i;
-	string speech="";
+	string systemlanguage="";
 	bool confirmPurchase;
 	bool store=true;
 	public string[] storeItems;
@@ -522,10 +522,10 @@ public class inapp : MonoBehaviour
 		DontDestroyOnLoad(this);
 		Screen.sleepTimeout=-1;
 		GameControl.language=0;
-		speech=Application.systemLanguage.ToString();
-		if(speech=="German")GameControl.language=1;
-		if(speech=="Spanish")GameControl.language=2;
-		if(speech=="French")GameControl.language=3;
+		systemlanguage=Application.systemLanguage.ToString();
+		if(systemlanguage=="German")GameControl.language=1;
+		if(systemlanguage=="Spanish")GameControl.language=2;
+		if(systemlanguage=="French")GameControl.language=3;
 		
 		if((PlayerPrefs.GetInt("blocklocalnotification")!=1)&&(PlayerPrefs.GetInt("localnotification")!=2))
 		{

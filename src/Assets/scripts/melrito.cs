@@ -11,7 +11,7 @@ public class melrito : MonoBehaviour
 
 	private string urltextfile;
 
-	private string speech;
+	private string systemlanguage;
 
 	public string gamename;
 
@@ -26,7 +26,7 @@ public class melrito : MonoBehaviour
 	public melrito()
 	{
 		urltextfile = string.Empty;
-		speech = string.Empty;
+		systemlanguage = string.Empty;
 		gamename = string.Empty;
 		timeout = 2f;
 		system = "editor";
@@ -52,16 +52,16 @@ public class melrito : MonoBehaviour
 			UnityEngine.Object.DontDestroyOnLoad(this);
 			Screen.sleepTimeout = -1;
 			GameControl.language = 0;
-			speech = Application.systemLanguage.ToString();
-			if (speech == "German")
+			systemlanguage = Application.systemLanguage.ToString();
+			if (systemlanguage == "German")
 			{
 				GameControl.language = 1;
 			}
-			if (speech == "Spanish")
+			if (systemlanguage == "Spanish")
 			{
 				GameControl.language = 2;
 			}
-			if (speech == "French")
+			if (systemlanguage == "French")
 			{
 				GameControl.language = 3;
 			}
