@@ -2,8 +2,7 @@ public partial class mainmenu : UnityEngine.MonoBehaviour
 {
     public virtual void anihand()
     {
-        bool m = true;
-        if (this.handin == m)
+        if (this.handin)
         {
             if (!(this.handalpha >= 1))
                 this.handalpha += 0.025f;

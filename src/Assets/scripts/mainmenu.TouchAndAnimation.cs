@@ -4,10 +4,9 @@ public partial class mainmenu : MonoBehaviour
 {
 	public virtual void doscroll()
 	{
-		bool isOn = true;
 		if (GameControl.promotion == false && GameControl.updateavailable == false)
 		{
-			if (GameControl.ismobile == isOn)
+			if (GameControl.ismobile)
 			{
 				deltax = deltax + (fingerx - lastx);
 				if (handseq > 0 && handseq < 4)
@@ -25,7 +24,7 @@ public partial class mainmenu : MonoBehaviour
 				}
 				else
 				{
-					if (ismoving == isOn)
+					if (ismoving)
 					{
 						if (handseq > 25 && handseq < 30)
 						{
@@ -68,8 +67,7 @@ public partial class mainmenu : MonoBehaviour
 	}
 	public virtual void checktouch()
 	{
-		bool isOn = true;
-		if (GameControl.ismobile == isOn)
+		if (GameControl.ismobile)
 		{
 			System.Int32 touchIndex= 0;
 			Touch[] touches= Input.touches;
@@ -100,7 +98,7 @@ public partial class mainmenu : MonoBehaviour
 				if (touches[touchIndex].phase == TouchPhase.Ended)
 				{
 					ismoving = false;
-					if (menuin == isOn)
+					if (menuin)
 					{
 						if (Mathf.Abs(firstx - lastx) < 3)
 						{
@@ -111,7 +109,7 @@ public partial class mainmenu : MonoBehaviour
 					}
 					else
 					{
-						if (morgamesin == isOn)
+						if (morgamesin)
 						{
 							if (Mathf.Abs(deltay) < 30)
 							{

@@ -4,7 +4,6 @@ public partial class mainmenu : MonoBehaviour
 {
     public virtual void showhand()
     {
-        bool storeIsMelriTo = true;
         if (handseq == 1)
         {
             hand.transform.position = new Vector3(-3f, -12f, -10f);
@@ -78,7 +77,7 @@ public partial class mainmenu : MonoBehaviour
         }
         if (handseq == 6)
         {
-            if (GameControl.storeisfuhu == storeIsMelriTo)
+            if (GameControl.storeisfuhu)
             {
                 float tempPosX = hand.transform.position.x - (hand.transform.position.x - fuhuinfoback.transform.position.x - 1f) / 30f;
                 Vector3 tempV3 = hand.transform.position;
@@ -123,7 +122,7 @@ public partial class mainmenu : MonoBehaviour
         }
         if (handseq == 7)
         {
-            if (GameControl.storeisfuhu == storeIsMelriTo)
+            if (GameControl.storeisfuhu)
             {
                 if (!(currenttime >= handtime - 1400f) && !(currenttime <= handtime - 1420f))
                 {
