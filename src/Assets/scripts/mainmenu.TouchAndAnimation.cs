@@ -160,28 +160,24 @@ public partial class mainmenu : MonoBehaviour
 			if (GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.vungle == isOn)
 			{
 				getallsin = getallsin + (Time.deltaTime * 8);
-				System.Single textX= obj[5].transform.position.x + 9.75f;
 				{
 					Vector3 _obj_transform_position_ = getalltext.transform.position;
-					_obj_transform_position_.x = textX;
+					_obj_transform_position_.x = obj[5].transform.position.x + 9.75f;
 					getalltext.transform.position = _obj_transform_position_;
 				}
-				System.Single textY= obj[5].transform.position.y + 2.25f;
 				{
 					Vector3 _obj_transform_position_ = getalltext.transform.position;
-					_obj_transform_position_.y = textY;
+					_obj_transform_position_.y = obj[5].transform.position.y + 2.25f;
 					getalltext.transform.position = _obj_transform_position_;
 				}
-				System.Single picX= obj[5].transform.position.x + 9.75f;
 				{
 					Vector3 _obj_transform_position_ = getallpic.transform.position;
-					_obj_transform_position_.x = picX;
+					_obj_transform_position_.x = obj[5].transform.position.x + 9.75f;
 					getallpic.transform.position = _obj_transform_position_;
 				}
-				System.Single picY= obj[5].transform.position.y - 2.25f;
 				{
 					Vector3 _obj_transform_position_ = getallpic.transform.position;
-					_obj_transform_position_.y = picY;
+					_obj_transform_position_.y = obj[5].transform.position.y - 2.25f;
 					getallpic.transform.position = _obj_transform_position_;
 				}
 				getallpic.SetColor(new Color(1f, 1f, 1f, 0.9f + (Mathf.Sin(getallsin) * 0.1f)));
@@ -214,28 +210,24 @@ public partial class mainmenu : MonoBehaviour
 			if (GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.showiads == isOn || GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.vungle == isOn)
 			{
 				getallsin = getallsin + (Time.deltaTime * 8);
-				System.Single textX= obj[6].transform.position.x + 5.75f;
 				{
 					Vector3 _obj_transform_position_ = getalltext.transform.position;
-					_obj_transform_position_.x = textX;
+					_obj_transform_position_.x = obj[6].transform.position.x + 5.75f;
 					getalltext.transform.position = _obj_transform_position_;
 				}
-				System.Single textY= obj[6].transform.position.y + 1.25f;
 				{
 					Vector3 _obj_transform_position_ = getalltext.transform.position;
-					_obj_transform_position_.y = textY;
+					_obj_transform_position_.y = obj[6].transform.position.y + 1.25f;
 					getalltext.transform.position = _obj_transform_position_;
 				}
-				System.Single picX= obj[6].transform.position.x + 5.75f;
 				{
 					Vector3 _obj_transform_position_ = getallpic.transform.position;
-					_obj_transform_position_.x = picX;
+					_obj_transform_position_.x = obj[6].transform.position.x + 5.75f;
 					getallpic.transform.position = _obj_transform_position_;
 				}
-				System.Single picY= obj[6].transform.position.y - 3.25f;
 				{
 					Vector3 _obj_transform_position_ = getallpic.transform.position;
-					_obj_transform_position_.y = picY;
+					_obj_transform_position_.y = obj[6].transform.position.y - 3.25f;
 					getallpic.transform.position = _obj_transform_position_;
 				}
 				getallpic.SetColor(new Color(1f, 1f, 1f, 0.9f + (Mathf.Sin(getallsin) * 0.1f)));
@@ -262,28 +254,24 @@ public partial class mainmenu : MonoBehaviour
 			if (GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.showiads == isOn || GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.vungle == isOn)
 			{
 				getallsin = getallsin + (Time.deltaTime * 8);
-				System.Single textX= obj[6].transform.position.x + 5.5f;
 				{
 					Vector3 _obj_transform_position_ = getalltext.transform.position;
-					_obj_transform_position_.x = textX;
+					_obj_transform_position_.x = obj[6].transform.position.x + 5.5f;
 					getalltext.transform.position = _obj_transform_position_;
 				}
-				System.Single textY= obj[6].transform.position.y + 2.5f;
 				{
 					Vector3 _obj_transform_position_ = getalltext.transform.position;
-					_obj_transform_position_.y = textY;
+					_obj_transform_position_.y = obj[6].transform.position.y + 2.5f;
 					getalltext.transform.position = _obj_transform_position_;
 				}
-				System.Single picX= obj[6].transform.position.x + 5.5f;
 				{
 					Vector3 _obj_transform_position_ = getallpic.transform.position;
-					_obj_transform_position_.x = picX;
+					_obj_transform_position_.x = obj[6].transform.position.x + 5.5f;
 					getallpic.transform.position = _obj_transform_position_;
 				}
-				System.Single picY= obj[6].transform.position.y - 1.5f;
 				{
 					Vector3 _obj_transform_position_ = getallpic.transform.position;
-					_obj_transform_position_.y = picY;
+					_obj_transform_position_.y = obj[6].transform.position.y - 1.5f;
 					getallpic.transform.position = _obj_transform_position_;
 				}
 				getallpic.SetColor(new Color(1f, 1f, 1f, 0.8f + (Mathf.Sin(getallsin) * 0.1f)));
@@ -310,28 +298,24 @@ public partial class mainmenu : MonoBehaviour
 			if (GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.showiads == isOn || GameControl.unlocked != 1 && GameControl.unlocked != 2 && GameControl.unlocked != 5 && GameControl.vungle == isOn)
 			{
 				getallsin = getallsin + (Time.deltaTime * 8);
-				System.Single textX= obj[11].transform.position.x + 6f;
 				{
 					Vector3 _obj_transform_position_ = getalltext.transform.position;
-					_obj_transform_position_.x = textX;
+					_obj_transform_position_.x = obj[11].transform.position.x + 6f;
 					getalltext.transform.position = _obj_transform_position_;
 				}
-				System.Single textY= obj[11].transform.position.y + 5;
 				{
 					Vector3 _obj_transform_position_ = getalltext.transform.position;
-					_obj_transform_position_.y = textY;
+					_obj_transform_position_.y = obj[11].transform.position.y + 5;
 					getalltext.transform.position = _obj_transform_position_;
 				}
-				System.Single picX= obj[11].transform.position.x + 6f;
 				{
 					Vector3 _obj_transform_position_ = getallpic.transform.position;
-					_obj_transform_position_.x = picX;
+					_obj_transform_position_.x = obj[11].transform.position.x + 6f;
 					getallpic.transform.position = _obj_transform_position_;
 				}
-				System.Single picY= obj[11].transform.position.y + 1;
 				{
 					Vector3 _obj_transform_position_ = getallpic.transform.position;
-					_obj_transform_position_.y = picY;
+					_obj_transform_position_.y = obj[11].transform.position.y + 1;
 					getallpic.transform.position = _obj_transform_position_;
 				}
 				getallpic.SetColor(new Color(1f, 1f, 1f, 0.8f + (Mathf.Sin(getallsin) * 0.2f)));
@@ -392,162 +376,136 @@ public partial class mainmenu : MonoBehaviour
 	}
 	public virtual void rescalebuttons()
 	{
-		System.Single moregamesX= moregames.transform.localScale.x - ((moregames.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _moregames_transform_localScale_ = moregames.transform.localScale;
-			_moregames_transform_localScale_.x = moregamesX;
+			_moregames_transform_localScale_.x = moregames.transform.localScale.x - ((moregames.transform.localScale.x - 1) / 10);
 			moregames.transform.localScale = _moregames_transform_localScale_;
 		}
-		System.Single moregamesY= moregames.transform.localScale.y - ((moregames.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _moregames_transform_localScale_ = moregames.transform.localScale;
-			_moregames_transform_localScale_.y = moregamesY;
+			_moregames_transform_localScale_.y = moregames.transform.localScale.y - ((moregames.transform.localScale.y - 1) / 10);
 			moregames.transform.localScale = _moregames_transform_localScale_;
 		}
-		System.Single infoX= info.transform.localScale.x - ((info.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _info_transform_localScale_ = info.transform.localScale;
-			_info_transform_localScale_.x = infoX;
+			_info_transform_localScale_.x = info.transform.localScale.x - ((info.transform.localScale.x - 1) / 10);
 			info.transform.localScale = _info_transform_localScale_;
 		}
-		System.Single infoY= info.transform.localScale.y - ((info.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _info_transform_localScale_ = info.transform.localScale;
-			_info_transform_localScale_.y = infoY;
+			_info_transform_localScale_.y = info.transform.localScale.y - ((info.transform.localScale.y - 1) / 10);
 			info.transform.localScale = _info_transform_localScale_;
 		}
-		System.Single buttonbackX= buttonback.transform.localScale.x - ((buttonback.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _buttonback_transform_localScale_ = buttonback.transform.localScale;
-			_buttonback_transform_localScale_.x = buttonbackX;
+			_buttonback_transform_localScale_.x = buttonback.transform.localScale.x - ((buttonback.transform.localScale.x - 1) / 10);
 			buttonback.transform.localScale = _buttonback_transform_localScale_;
 		}
-		System.Single buttonbackY= buttonback.transform.localScale.y - ((buttonback.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _buttonback_transform_localScale_ = buttonback.transform.localScale;
-			_buttonback_transform_localScale_.y = buttonbackY;
+			_buttonback_transform_localScale_.y = buttonback.transform.localScale.y - ((buttonback.transform.localScale.y - 1) / 10);
 			buttonback.transform.localScale = _buttonback_transform_localScale_;
 		}
-		System.Single icon1X= icon1.transform.localScale.x - ((icon1.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _icon1_transform_localScale_ = icon1.transform.localScale;
-			_icon1_transform_localScale_.x = icon1X;
+			_icon1_transform_localScale_.x = icon1.transform.localScale.x - ((icon1.transform.localScale.x - 1) / 10);
 			icon1.transform.localScale = _icon1_transform_localScale_;
 		}
-		System.Single icon1Y= icon1.transform.localScale.y - ((icon1.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _icon1_transform_localScale_ = icon1.transform.localScale;
-			_icon1_transform_localScale_.y = icon1Y;
+			_icon1_transform_localScale_.y = icon1.transform.localScale.y - ((icon1.transform.localScale.y - 1) / 10);
 			icon1.transform.localScale = _icon1_transform_localScale_;
 		}
-		System.Single icon2X= icon2.transform.localScale.x - ((icon2.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _icon2_transform_localScale_ = icon2.transform.localScale;
-			_icon2_transform_localScale_.x = icon2X;
+			_icon2_transform_localScale_.x = icon2.transform.localScale.x - ((icon2.transform.localScale.x - 1) / 10);
 			icon2.transform.localScale = _icon2_transform_localScale_;
 		}
-		System.Single icon2Y= icon2.transform.localScale.y - ((icon2.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _icon2_transform_localScale_ = icon2.transform.localScale;
-			_icon2_transform_localScale_.y = icon2Y;
+			_icon2_transform_localScale_.y = icon2.transform.localScale.y - ((icon2.transform.localScale.y - 1) / 10);
 			icon2.transform.localScale = _icon2_transform_localScale_;
 		}
-		System.Single icon3X= icon3.transform.localScale.x - ((icon3.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _icon3_transform_localScale_ = icon3.transform.localScale;
-			_icon3_transform_localScale_.x = icon3X;
+			_icon3_transform_localScale_.x = icon3.transform.localScale.x - ((icon3.transform.localScale.x - 1) / 10);
 			icon3.transform.localScale = _icon3_transform_localScale_;
 		}
-		System.Single icon3Y= icon3.transform.localScale.y - ((icon3.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _icon3_transform_localScale_ = icon3.transform.localScale;
-			_icon3_transform_localScale_.y = icon3Y;
+			_icon3_transform_localScale_.y = icon3.transform.localScale.y - ((icon3.transform.localScale.y - 1) / 10);
 			icon3.transform.localScale = _icon3_transform_localScale_;
 		}
-		System.Single appofthedayX= appoftheday_back.transform.localScale.x - ((appoftheday_back.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _appoftheday_back_transform_localScale_ = appoftheday_back.transform.localScale;
-			_appoftheday_back_transform_localScale_.x = appofthedayX;
+			_appoftheday_back_transform_localScale_.x = appoftheday_back.transform.localScale.x - ((appoftheday_back.transform.localScale.x - 1) / 10);
 			appoftheday_back.transform.localScale = _appoftheday_back_transform_localScale_;
 		}
-		System.Single appofthedayY= appoftheday_back.transform.localScale.y - ((appoftheday_back.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _appoftheday_back_transform_localScale_ = appoftheday_back.transform.localScale;
-			_appoftheday_back_transform_localScale_.y = appofthedayY;
+			_appoftheday_back_transform_localScale_.y = appoftheday_back.transform.localScale.y - ((appoftheday_back.transform.localScale.y - 1) / 10);
 			appoftheday_back.transform.localScale = _appoftheday_back_transform_localScale_;
 		}
-		System.Single updateX= updateavailable_back.transform.localScale.x - ((updateavailable_back.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _updateavailable_back_transform_localScale_ = updateavailable_back.transform.localScale;
-			_updateavailable_back_transform_localScale_.x = updateX;
+			_updateavailable_back_transform_localScale_.x = updateavailable_back.transform.localScale.x - ((updateavailable_back.transform.localScale.x - 1) / 10);
 			updateavailable_back.transform.localScale = _updateavailable_back_transform_localScale_;
 		}
-		System.Single updateY= updateavailable_back.transform.localScale.y - ((updateavailable_back.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _updateavailable_back_transform_localScale_ = updateavailable_back.transform.localScale;
-			_updateavailable_back_transform_localScale_.y = updateY;
+			_updateavailable_back_transform_localScale_.y = updateavailable_back.transform.localScale.y - ((updateavailable_back.transform.localScale.y - 1) / 10);
 			updateavailable_back.transform.localScale = _updateavailable_back_transform_localScale_;
 		}
-		System.Single bookBackX= book_back.transform.localScale.x - ((book_back.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _book_back_transform_localScale_ = book_back.transform.localScale;
-			_book_back_transform_localScale_.x = bookBackX;
+			_book_back_transform_localScale_.x = book_back.transform.localScale.x - ((book_back.transform.localScale.x - 1) / 10);
 			book_back.transform.localScale = _book_back_transform_localScale_;
 		}
-		System.Single bookBackY= book_back.transform.localScale.y - ((book_back.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _book_back_transform_localScale_ = book_back.transform.localScale;
-			_book_back_transform_localScale_.y = bookBackY;
+			_book_back_transform_localScale_.y = book_back.transform.localScale.y - ((book_back.transform.localScale.y - 1) / 10);
 			book_back.transform.localScale = _book_back_transform_localScale_;
 		}
-		System.Single buttonBookX= button_book.transform.localScale.x - ((button_book.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _button_book_transform_localScale_ = button_book.transform.localScale;
-			_button_book_transform_localScale_.x = buttonBookX;
+			_button_book_transform_localScale_.x = button_book.transform.localScale.x - ((button_book.transform.localScale.x - 1) / 10);
 			button_book.transform.localScale = _button_book_transform_localScale_;
 		}
-		System.Single buttonBookY= button_book.transform.localScale.y - ((button_book.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _button_book_transform_localScale_ = button_book.transform.localScale;
-			_button_book_transform_localScale_.y = buttonBookY;
+			_button_book_transform_localScale_.y = button_book.transform.localScale.y - ((button_book.transform.localScale.y - 1) / 10);
 			button_book.transform.localScale = _button_book_transform_localScale_;
 		}
-		System.Single restoreX= button_restore.transform.localScale.x - ((button_restore.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _button_restore_transform_localScale_ = button_restore.transform.localScale;
-			_button_restore_transform_localScale_.x = restoreX;
+			_button_restore_transform_localScale_.x = button_restore.transform.localScale.x - ((button_restore.transform.localScale.x - 1) / 10);
 			button_restore.transform.localScale = _button_restore_transform_localScale_;
 		}
-		System.Single restoreY= button_restore.transform.localScale.y - ((button_restore.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _button_restore_transform_localScale_ = button_restore.transform.localScale;
-			_button_restore_transform_localScale_.y = restoreY;
+			_button_restore_transform_localScale_.y = button_restore.transform.localScale.y - ((button_restore.transform.localScale.y - 1) / 10);
 			button_restore.transform.localScale = _button_restore_transform_localScale_;
 		}
-		System.Single newgameX= newgame_back.transform.localScale.x - ((newgame_back.transform.localScale.x - 1) / 10);
 		{
 			Vector3 _newgame_back_transform_localScale_ = newgame_back.transform.localScale;
-			_newgame_back_transform_localScale_.x = newgameX;
+			_newgame_back_transform_localScale_.x = newgame_back.transform.localScale.x - ((newgame_back.transform.localScale.x - 1) / 10);
 			newgame_back.transform.localScale = _newgame_back_transform_localScale_;
 		}
-		System.Single newgameY= newgame_back.transform.localScale.y - ((newgame_back.transform.localScale.y - 1) / 10);
 		{
 			Vector3 _newgame_back_transform_localScale_ = newgame_back.transform.localScale;
-			_newgame_back_transform_localScale_.y = newgameY;
+			_newgame_back_transform_localScale_.y = newgame_back.transform.localScale.y - ((newgame_back.transform.localScale.y - 1) / 10);
 			newgame_back.transform.localScale = _newgame_back_transform_localScale_;
 		}
 		if (GameControl.gamename != "b01")
 		{
-			System.Single infoBackX= fuhuinfoback.transform.localScale.x - ((fuhuinfoback.transform.localScale.x - 1) / 10);
 			{
 				Vector3 _fuhuinfoback_transform_localScale_ = fuhuinfoback.transform.localScale;
-				_fuhuinfoback_transform_localScale_.x = infoBackX;
+				_fuhuinfoback_transform_localScale_.x = fuhuinfoback.transform.localScale.x - ((fuhuinfoback.transform.localScale.x - 1) / 10);
 				fuhuinfoback.transform.localScale = _fuhuinfoback_transform_localScale_;
 			}
-			System.Single infoBackY= fuhuinfoback.transform.localScale.y - ((fuhuinfoback.transform.localScale.y - 1) / 10);
 			{
 				Vector3 _fuhuinfoback_transform_localScale_ = fuhuinfoback.transform.localScale;
-				_fuhuinfoback_transform_localScale_.y = infoBackY;
+				_fuhuinfoback_transform_localScale_.y = fuhuinfoback.transform.localScale.y - ((fuhuinfoback.transform.localScale.y - 1) / 10);
 				fuhuinfoback.transform.localScale = _fuhuinfoback_transform_localScale_;
 			}
 		}
@@ -557,23 +515,20 @@ public partial class mainmenu : MonoBehaviour
 		loopIndex = 0;
 		for (; loopIndex < 6; loopIndex++)
 		{
-			System.Single starX= xx;
 			{
 				Vector3 _stars_loopIndex__transform_position_ = stars[loopIndex].transform.position;
-				_stars_loopIndex__transform_position_.x = starX;
+				_stars_loopIndex__transform_position_.x = xx;
 				stars[loopIndex].transform.position = _stars_loopIndex__transform_position_;
 			}
-			System.Single starY= yy;
 			{
 				Vector3 _stars_loopIndex__transform_position_ = stars[loopIndex].transform.position;
-				_stars_loopIndex__transform_position_.y = starY;
+				_stars_loopIndex__transform_position_.y = yy;
 				stars[loopIndex].transform.position = _stars_loopIndex__transform_position_;
 			}
 			stars[loopIndex].SetColor(new Color(1f, 1f, 1f, 0f));
-			System.Single starZ= StarDepth - 1;
 			{
 				Vector3 _stars_loopIndex__transform_position_ = stars[loopIndex].transform.position;
-				_stars_loopIndex__transform_position_.z = starZ;
+				_stars_loopIndex__transform_position_.z = StarDepth - 1;
 				stars[loopIndex].transform.position = _stars_loopIndex__transform_position_;
 			}
 			stars[loopIndex].Hide(false);
@@ -611,52 +566,44 @@ public partial class mainmenu : MonoBehaviour
 			stars[loopIndex].transform.localScale = new Vector3(starscal * 0.5f, starscal * 0.5f, 1f);
 		}
 		stars[0].transform.localScale = new Vector3(starscal, starscal, 1f);
-		System.Single star1X= stars[1].transform.position.x - (starspeed * Time.deltaTime);
 		{
 			Vector3 _stars_1__transform_position_ = stars[1].transform.position;
-			_stars_1__transform_position_.x = star1X;
+			_stars_1__transform_position_.x = stars[1].transform.position.x - (starspeed * Time.deltaTime);
 			stars[1].transform.position = _stars_1__transform_position_;
 		}
-		System.Single star1Y= stars[1].transform.position.y + (starspeed * Time.deltaTime);
 		{
 			Vector3 _stars_1__transform_position_ = stars[1].transform.position;
-			_stars_1__transform_position_.y = star1Y;
+			_stars_1__transform_position_.y = stars[1].transform.position.y + (starspeed * Time.deltaTime);
 			stars[1].transform.position = _stars_1__transform_position_;
 		}
-		System.Single star2X= stars[2].transform.position.x + (starspeed * Time.deltaTime);
 		{
 			Vector3 _stars_2__transform_position_ = stars[2].transform.position;
-			_stars_2__transform_position_.x = star2X;
+			_stars_2__transform_position_.x = stars[2].transform.position.x + (starspeed * Time.deltaTime);
 			stars[2].transform.position = _stars_2__transform_position_;
 		}
-		System.Single star2Y= stars[2].transform.position.y + (starspeed * Time.deltaTime);
 		{
 			Vector3 _stars_2__transform_position_ = stars[2].transform.position;
-			_stars_2__transform_position_.y = star2Y;
+			_stars_2__transform_position_.y = stars[2].transform.position.y + (starspeed * Time.deltaTime);
 			stars[2].transform.position = _stars_2__transform_position_;
 		}
-		System.Single star3X= stars[3].transform.position.x - (starspeed * Time.deltaTime);
 		{
 			Vector3 _stars_3__transform_position_ = stars[3].transform.position;
-			_stars_3__transform_position_.x = star3X;
+			_stars_3__transform_position_.x = stars[3].transform.position.x - (starspeed * Time.deltaTime);
 			stars[3].transform.position = _stars_3__transform_position_;
 		}
-		System.Single star3Y= stars[3].transform.position.y - (starspeed * Time.deltaTime);
 		{
 			Vector3 _stars_3__transform_position_ = stars[3].transform.position;
-			_stars_3__transform_position_.y = star3Y;
+			_stars_3__transform_position_.y = stars[3].transform.position.y - (starspeed * Time.deltaTime);
 			stars[3].transform.position = _stars_3__transform_position_;
 		}
-		System.Single star4X= stars[4].transform.position.x + (starspeed * Time.deltaTime);
 		{
 			Vector3 _stars_4__transform_position_ = stars[4].transform.position;
-			_stars_4__transform_position_.x = star4X;
+			_stars_4__transform_position_.x = stars[4].transform.position.x + (starspeed * Time.deltaTime);
 			stars[4].transform.position = _stars_4__transform_position_;
 		}
-		System.Single star4Y= stars[4].transform.position.y - (starspeed * Time.deltaTime);
 		{
 			Vector3 _stars_4__transform_position_ = stars[4].transform.position;
-			_stars_4__transform_position_.y = star4Y;
+			_stars_4__transform_position_.y = stars[4].transform.position.y - (starspeed * Time.deltaTime);
 			stars[4].transform.position = _stars_4__transform_position_;
 		}
 		if (starmode == 2)
