@@ -185,22 +185,19 @@ public partial class mainmenu : MonoBehaviour
 			}
 			else
 			{
-				System.Int32 adsHiddenY= -50;
 				{
 					Vector3 _remove_ads_transform_position_ = remove_ads.transform.position;
-					_remove_ads_transform_position_.y = adsHiddenY;
+					_remove_ads_transform_position_.y = -50;
 					remove_ads.transform.position = _remove_ads_transform_position_;
 				}
-				System.Int32 textHiddenY= -50;
 				{
 					Vector3 _getalltext_transform_position_ = getalltext.transform.position;
-					_getalltext_transform_position_.y = textHiddenY;
+					_getalltext_transform_position_.y = -50;
 					getalltext.transform.position = _getalltext_transform_position_;
 				}
-				System.Int32 picHiddenY= -50;
 				{
 					Vector3 _getallpic_transform_position_ = getallpic.transform.position;
-					_getallpic_transform_position_.y = picHiddenY;
+					_getallpic_transform_position_.y = -50;
 					getallpic.transform.position = _getallpic_transform_position_;
 				}
 			}
@@ -235,16 +232,14 @@ public partial class mainmenu : MonoBehaviour
 			}
 			else
 			{
-				System.Int32 textHiddenY= -50;
 				{
 					Vector3 _getalltext_transform_position_ = getalltext.transform.position;
-					_getalltext_transform_position_.y = textHiddenY;
+					_getalltext_transform_position_.y = -50;
 					getalltext.transform.position = _getalltext_transform_position_;
 				}
-				System.Int32 picHiddenY= -50;
 				{
 					Vector3 _getallpic_transform_position_ = getallpic.transform.position;
-					_getallpic_transform_position_.y = picHiddenY;
+					_getallpic_transform_position_.y = -50;
 					getallpic.transform.position = _getallpic_transform_position_;
 				}
 			}
@@ -279,16 +274,14 @@ public partial class mainmenu : MonoBehaviour
 			}
 			else
 			{
-				System.Int32 textHiddenY= -50;
 				{
 					Vector3 _getalltext_transform_position_ = getalltext.transform.position;
-					_getalltext_transform_position_.y = textHiddenY;
+					_getalltext_transform_position_.y = -50;
 					getalltext.transform.position = _getalltext_transform_position_;
 				}
-				System.Int32 picHiddenY= -50;
 				{
 					Vector3 _getallpic_transform_position_ = getallpic.transform.position;
-					_getallpic_transform_position_.y = picHiddenY;
+					_getallpic_transform_position_.y = -50;
 					getallpic.transform.position = _getallpic_transform_position_;
 				}
 			}
@@ -323,16 +316,14 @@ public partial class mainmenu : MonoBehaviour
 			}
 			else
 			{
-				System.Int32 textHiddenY= -50;
 				{
 					Vector3 _getalltext_transform_position_ = getalltext.transform.position;
-					_getalltext_transform_position_.y = textHiddenY;
+					_getalltext_transform_position_.y = -50;
 					getalltext.transform.position = _getalltext_transform_position_;
 				}
-				System.Int32 picHiddenY= -50;
 				{
 					Vector3 _getallpic_transform_position_ = getallpic.transform.position;
-					_getallpic_transform_position_.y = picHiddenY;
+					_getallpic_transform_position_.y = -50;
 					getallpic.transform.position = _getallpic_transform_position_;
 				}
 			}
