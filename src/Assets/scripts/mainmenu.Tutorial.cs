@@ -36,13 +36,11 @@ public partial class mainmenu : MonoBehaviour
         {
             if (!(currenttime >= handtime - 1400f) && !(currenttime <= handtime - 1420f))
             {
-                float tempScaleX = 0.9f;
                 Vector3 tempV3 = obj[1].transform.localScale;
-                tempV3.x = tempScaleX;
+                tempV3.x = 0.9f;
                 obj[1].transform.localScale = tempV3;
-                float tempScaleY = 0.9f;
                 Vector3 tempV32 = obj[1].transform.localScale;
-                tempV32.y = tempScaleY;
+                tempV32.y = 0.9f;
                 obj[1].transform.localScale = tempV32;
             }
             if (!(currenttime <= handtime - 1400f))
@@ -126,13 +124,11 @@ public partial class mainmenu : MonoBehaviour
             {
                 if (!(currenttime >= handtime - 1400f) && !(currenttime <= handtime - 1420f))
                 {
-                float tempScaleX = 0.9f;
                 Vector3 tempV3 = fuhuinfoback.transform.localScale;
-                tempV3.x = tempScaleX;
+                tempV3.x = 0.9f;
                 fuhuinfoback.transform.localScale = tempV3;
-                float tempScaleY = 0.9f;
                 Vector3 tempV32 = fuhuinfoback.transform.localScale;
-                tempV32.y = tempScaleY;
+                tempV32.y = 0.9f;
                 fuhuinfoback.transform.localScale = tempV32;
                 }
             }
@@ -140,13 +136,11 @@ public partial class mainmenu : MonoBehaviour
             {
                 if (!(currenttime >= handtime - 1400f) && !(currenttime <= handtime - 1420f))
                 {
-                float tempScaleX = 0.9f;
                 Vector3 tempV3 = buttonback.transform.localScale;
-                tempV3.x = tempScaleX;
+                tempV3.x = 0.9f;
                 buttonback.transform.localScale = tempV3;
-                float tempScaleY = 0.9f;
                 Vector3 tempV32 = buttonback.transform.localScale;
-                tempV32.y = tempScaleY;
+                tempV32.y = 0.9f;
                 buttonback.transform.localScale = tempV32;
                 }
             }
@@ -186,13 +180,11 @@ public partial class mainmenu : MonoBehaviour
                         {
                             Debug.Log("step3 - press  10");
                             hand.PlayAnim("press");
-                            float tempScaleX = 1.17f;
                             Vector3 tempScaleV3 = banner.transform.localScale;
-                            tempScaleV3.x = tempScaleX;
+                            tempScaleV3.x = 1.17f;
                             banner.transform.localScale = tempScaleV3;
-                            float tempScaleY = 1.17f;
                             Vector3 tempScaleV32 = banner.transform.localScale;
-                            tempScaleV32.y = tempScaleY;
+                            tempScaleV32.y = 1.17f;
                             banner.transform.localScale = tempScaleV32;
                             handtime = currenttime + 1000f;
                             handseq = 11;
@@ -244,13 +236,11 @@ public partial class mainmenu : MonoBehaviour
         {
             if (!(currenttime >= handtime - 870f) && !(currenttime <= handtime - 900f))
             {
-                float tempScaleX = 0.9f;
                 Vector3 tempV3 = book_back.transform.localScale;
-                tempV3.x = tempScaleX;
+                tempV3.x = 0.9f;
                 book_back.transform.localScale = tempV3;
-                float tempScaleY = 0.9f;
                 Vector3 tempV32 = book_back.transform.localScale;
-                tempV32.y = tempScaleY;
+                tempV32.y = 0.9f;
                 book_back.transform.localScale = tempV32;
             }
             if (!(currenttime <= handtime))
@@ -354,13 +344,11 @@ public partial class mainmenu : MonoBehaviour
         {
             if (!(currenttime >= handtime - 1400f) && !(currenttime <= handtime - 1420f))
             {
-                float tempScaleX = 0.9f;
                 Vector3 tempV3 = icon1.transform.localScale;
-                tempV3.x = tempScaleX;
+                tempV3.x = 0.9f;
                 icon1.transform.localScale = tempV3;
-                float tempScaleY = 0.9f;
                 Vector3 tempV32 = icon1.transform.localScale;
-                tempV32.y = tempScaleY;
+                tempV32.y = 0.9f;
                 icon1.transform.localScale = tempV32;
             }
             if (!(currenttime <= handtime - 1400f))
