@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class mainmenu : MonoBehaviour{
 public virtual void checkrelease (){
-bool rn = true;
 Vector3 scale;
 Vector3 pos;
 if (Physics.Raycast(Camera.main.ScreenPointToRay(new Vector3(fingerx,fingery,0)),out hit,Mathf.Infinity)){
