@@ -14,13 +14,11 @@ public partial class mainmenu : MonoBehaviour {
 					fiftyback.SetColor(new Color(1,1,1,fiftyalpha));
 					fiftybackground.SetColor(new Color(1,1,1,fiftyalpha));
 				}
-				var scaleme = fiftycontainer.transform.localScale.x - ((fiftycontainer.transform.localScale.x - 1)/10);
 				var scalevec = fiftycontainer.transform.localScale;
-				scalevec.x = scaleme;
+				scalevec.x = fiftycontainer.transform.localScale.x - ((fiftycontainer.transform.localScale.x - 1)/10);
 				fiftycontainer.transform.localScale = scalevec;
-				var scaleme2 = fiftycontainer.transform.localScale.y - ((fiftycontainer.transform.localScale.y - 1)/10);
 				var scalevec2 = fiftycontainer.transform.localScale;
-				scalevec2.y = scaleme2;
+				scalevec2.y = fiftycontainer.transform.localScale.y - ((fiftycontainer.transform.localScale.y - 1)/10);
 				fiftycontainer.transform.localScale = scalevec2;
 			}else{
 				if(fiftyalpha > 0){
@@ -28,13 +26,11 @@ public partial class mainmenu : MonoBehaviour {
 					fiftysprite.SetColor(new Color(1,1,1,fiftyalpha));
 					fiftyback.SetColor(new Color(1,1,1,fiftyalpha));
 					fiftybackground.SetColor(new Color(1,1,1,fiftyalpha));
-					var scaleme3 = 0.5f+(fiftyalpha*0.5f);
 					var scalevec3 = fiftycontainer.transform.localScale;
-					scalevec3.x = scaleme3;
+					scalevec3.x = 0.5f+(fiftyalpha*0.5f);
 					fiftycontainer.transform.localScale = scalevec3;
-					var scaleme4 = 0.5f+(fiftyalpha*0.5f);
 					var scalevec4 = fiftycontainer.transform.localScale;
-					scalevec4.y = scaleme4;
+					scalevec4.y = 0.5f+(fiftyalpha*0.5f);
 					fiftycontainer.transform.localScale = scalevec4;
 					if(fiftyalpha <= 0){
 						var startpos2 = -50;
@@ -61,13 +57,11 @@ public partial class mainmenu : MonoBehaviour {
 				specialbanners[spbanner].SetColor(new Color(1,1,1,specialapha));
 			}
 			specialzoom = specialzoom * 0.9f;
-			var scaleme6 = 1.9f+specialzoom;
 			var scalevec6 = specialbanners[spbanner].transform.localScale;
-			scalevec6.x = scaleme6;
+			scalevec6.x = 1.9f+specialzoom;
 			specialbanners[spbanner].transform.localScale = scalevec6;
-			var scaleme7 = 1.9f+specialzoom;
 			var scalevec7 = specialbanners[spbanner].transform.localScale;
-			scalevec7.y = scaleme7;
+			scalevec7.y = 1.9f+specialzoom;
 			specialbanners[spbanner].transform.localScale = scalevec7;
 			if(specialzoom < 0.1f && specialbuttonalpha < 1) specialbuttonalpha += 0.1f;
 
@@ -77,13 +71,11 @@ public partial class mainmenu : MonoBehaviour {
 		}else{
 			if(specialapha > 0){
 				specialapha -= 0.025f;
-				var scaleme2 = specialbanners[spbanner].transform.localScale.x*0.95f;
 				var scalevec2 = specialbanners[spbanner].transform.localScale;
-				scalevec2.x = scaleme2;
+				scalevec2.x = specialbanners[spbanner].transform.localScale.x*0.95f;
 				specialbanners[spbanner].transform.localScale = scalevec2;
-				var scaleme3 = specialbanners[spbanner].transform.localScale.y*0.95f;
 				var scalevec3 = specialbanners[spbanner].transform.localScale;
-				scalevec3.y = scaleme3;
+				scalevec3.y = specialbanners[spbanner].transform.localScale.y*0.95f;
 				specialbanners[spbanner].transform.localScale = scalevec3;
 				specialbanners[spbanner].SetColor(new Color(1,1,1,specialapha));
 				specialbackground.SetColor(new Color(1,1,1,specialapha));
@@ -98,38 +90,31 @@ public partial class mainmenu : MonoBehaviour {
 			}
 		}
 		if(GameControl.gamename == "b01"){
-			var scaleme4 = remove_ads.transform.localScale.x - ((remove_ads.transform.localScale.x - 1)/10);
 			var scalevec4 = remove_ads.transform.localScale;
-			scalevec4.x = scaleme4;
+			scalevec4.x = remove_ads.transform.localScale.x - ((remove_ads.transform.localScale.x - 1)/10);
 			remove_ads.transform.localScale = scalevec4;
-			var scaleme5 = remove_ads.transform.localScale.y - ((remove_ads.transform.localScale.y - 1)/10);
 			var scalevec5 = remove_ads.transform.localScale;
-			scalevec5.y = scaleme5;
+			scalevec5.y = remove_ads.transform.localScale.y - ((remove_ads.transform.localScale.y - 1)/10);
 			remove_ads.transform.localScale = scalevec5;
 			hover = hover + Time.deltaTime;
-			var scaleme6 = 1-(Mathf.Sin(hover) * 0.02f);
 			var scalevec6 = moregames.transform.localScale;
-			scalevec6.x = scaleme6;
+			scalevec6.x = 1-(Mathf.Sin(hover) * 0.02f);
 			moregames.transform.localScale = scalevec6;
-			var scaleme7 = 1-(Mathf.Sin(hover) * 0.02f);
 			var scalevec7 = moregames.transform.localScale;
-			scalevec7.y = scaleme7;
+			scalevec7.y = 1-(Mathf.Sin(hover) * 0.02f);
 			moregames.transform.localScale = scalevec7;
 
-			var scaleme8 = 1-(Mathf.Cos(hover) * 0.02f);
 			var scalevec8 = b_text.transform.localScale;
-			scalevec8.x = scaleme8;
+			scalevec8.x = 1-(Mathf.Cos(hover) * 0.02f);
 			b_text.transform.localScale = scalevec8;
-			var scaleme9 = 1-(Mathf.Cos(hover) * 0.02f);
 			var scalevec9 = b_text.transform.localScale;
-			scalevec9.y = scaleme9;
+			scalevec9.y = 1-(Mathf.Cos(hover) * 0.02f);
 			b_text.transform.localScale = scalevec9;
 		}
 		if(GameControl.game == 4){
 			for(loopIndex=0;loopIndex<fluffyclouds.Length;loopIndex++){
-				var scaleme10 = fluffyclouds[loopIndex].transform.position.x - (Time.deltaTime * (loopIndex+1) * 0.025f);
 				var scalevec10 = fluffyclouds[loopIndex].transform.position;
-				scalevec10.x = scaleme10;
+				scalevec10.x = fluffyclouds[loopIndex].transform.position.x - (Time.deltaTime * (loopIndex+1) * 0.025f);
 				fluffyclouds[loopIndex].transform.position = scalevec10;
 				if(fluffyclouds[loopIndex].transform.position.x < -25){
 					var recalc = 25;
@@ -152,22 +137,18 @@ public partial class mainmenu : MonoBehaviour {
 			startpos8.y = startpos7;
 			newgamescontainer.transform.position = startpos8;
 
-			var scaleme11 = banner.transform.localScale.x - ((banner.transform.localScale.x - 1.2f)/10);
 			var scalevec11 = banner.transform.localScale;
-			scalevec11.x = scaleme11;
+			scalevec11.x = banner.transform.localScale.x - ((banner.transform.localScale.x - 1.2f)/10);
 			banner.transform.localScale = scalevec11;
-			var scaleme12 = banner.transform.localScale.y - ((banner.transform.localScale.y - 1.2f)/10);
 			var scalevec12 = banner.transform.localScale;
-			scalevec12.y = scaleme12;
+			scalevec12.y = banner.transform.localScale.y - ((banner.transform.localScale.y - 1.2f)/10);
 			banner.transform.localScale = scalevec12;
 
-			var scaleme13 = newgamescontainer.transform.localScale.x - ((newgamescontainer.transform.localScale.x - 1)/10);
 			var scalevec13 = newgamescontainer.transform.localScale;
-			scalevec13.x = scaleme13;
+			scalevec13.x = newgamescontainer.transform.localScale.x - ((newgamescontainer.transform.localScale.x - 1)/10);
 			newgamescontainer.transform.localScale = scalevec13;
-			var scaleme14 = newgamescontainer.transform.localScale.y - ((newgamescontainer.transform.localScale.y - 1)/10);
 			var scalevec14 = newgamescontainer.transform.localScale;
-			scalevec14.y = scaleme14;
+			scalevec14.y = newgamescontainer.transform.localScale.y - ((newgamescontainer.transform.localScale.y - 1)/10);
 			newgamescontainer.transform.localScale = scalevec14;
 			if(newgamesalpha < 1){
 				newgamesalpha += 0.1f;
@@ -177,13 +158,11 @@ public partial class mainmenu : MonoBehaviour {
 		}else{
 			if(newgamesalpha > 0){
 				newgamesalpha -= 0.05f;
-				var scaleme15 = banner.transform.localScale.x*0.95f;
 				var scalevec15 = banner.transform.localScale;
-				scalevec15.x = scaleme15;
+				scalevec15.x = banner.transform.localScale.x*0.95f;
 				banner.transform.localScale = scalevec15;
-				var scaleme16 = banner.transform.localScale.y*0.95f;
 				var scalevec16 = banner.transform.localScale;
-				scalevec16.y = scaleme16;
+				scalevec16.y = banner.transform.localScale.y*0.95f;
 				banner.transform.localScale = scalevec16;
 				whiteback_newgame.SetColor(new Color(1,1,1,newgamesalpha));
 				newgame_back.SetColor(new Color(1,1,1,newgamesalpha));
@@ -237,13 +216,11 @@ public partial class mainmenu : MonoBehaviour {
 			for(loopIndex=0;loopIndex<starnumber;loopIndex++){
 				buystars[loopIndex].Hide(false);
 				bsscale[loopIndex] = bsscale[loopIndex] + 0.025f;
-				var scaleme17 = bsscale[loopIndex];
 				var scalevec17 = buystars[loopIndex].transform.localScale;
-				scalevec17.x = scaleme17;
+				scalevec17.x = bsscale[loopIndex];
 				buystars[loopIndex].transform.localScale = scalevec17;
-				var scaleme18 = bsscale[loopIndex];
 				var scalevec18 = buystars[loopIndex].transform.localScale;
-				scalevec18.y = scaleme18;
+				scalevec18.y = bsscale[loopIndex];
 				buystars[loopIndex].transform.localScale = scalevec18;
 				buystars[loopIndex].transform.eulerAngles = new Vector3(0, 0, -(bsscale[loopIndex]*5)*(bsscale[loopIndex]*5));
 				if(bsscale[loopIndex] > 2){
@@ -340,13 +317,11 @@ public partial class mainmenu : MonoBehaviour {
 			if(circlealpha < 1){
 				circlealpha += 0.1f;
 				loadingstorecircle.SetColor(new Color(1,1,1,circlealpha));
-				var scaleme19 = 0.5f+(circlealpha*0.5f);
 				var scalevec19 = loadingstorecircle.transform.localScale;
-				scalevec19.x = scaleme19;
+				scalevec19.x = 0.5f+(circlealpha*0.5f);
 				loadingstorecircle.transform.localScale = scalevec19;
-				var scaleme20 = 0.5f+(circlealpha*0.5f);
 				var scalevec20 = loadingstorecircle.transform.localScale;
-				scalevec20.y = scaleme20;
+				scalevec20.y = 0.5f+(circlealpha*0.5f);
 				loadingstorecircle.transform.localScale = scalevec20;
 			}
 			if(currenttime > cirecletime+60){
@@ -429,17 +404,14 @@ public partial class mainmenu : MonoBehaviour {
 		if(showbook == true){
 			if(bookmode == 0){
 				book_back.Hide(true);
-				var scaleme = bookcontainer.transform.position.y - ((bookcontainer.transform.position.y - 0)/10);
 				var scalevec = bookcontainer.transform.position;
-				scalevec.y = scaleme;
+				scalevec.y = bookcontainer.transform.position.y - ((bookcontainer.transform.position.y - 0)/10);
 				bookcontainer.transform.position = scalevec;
-				var scaleme2 = bookcontainer.transform.localScale.x - (((bookcontainer.transform.localScale.x - 1) / 20));
 				var scalevec2 = bookcontainer.transform.localScale;
-				scalevec2.x = scaleme2;
+				scalevec2.x = bookcontainer.transform.localScale.x - (((bookcontainer.transform.localScale.x - 1) / 20));
 				bookcontainer.transform.localScale = scalevec2;
-				var scaleme3 = bookcontainer.transform.localScale.y - (((bookcontainer.transform.localScale.y - 1) / 20));
 				var scalevec3 = bookcontainer.transform.localScale;
-				scalevec3.y = scaleme3;
+				scalevec3.y = bookcontainer.transform.localScale.y - (((bookcontainer.transform.localScale.y - 1) / 20));
 				bookcontainer.transform.localScale = scalevec3;
 				if(bookcontainer.transform.localScale.x != 0){
 					if(bookcontainer.transform.localScale.y > 0.99f){
@@ -490,31 +462,26 @@ public partial class mainmenu : MonoBehaviour {
 					book_back.SetColor(new Color(1,1,1,bookbackalpha));
 				}
 				if(bookcontainer.transform.localScale.x > 0.1f){
-					var scaleme4 = bookcontainer.transform.localScale.x - (bookshrink * 0.05f * Time.deltaTime);
 					var scalevec4 = bookcontainer.transform.localScale;
-					scalevec4.x = scaleme4;
+					scalevec4.x = bookcontainer.transform.localScale.x - (bookshrink * 0.05f * Time.deltaTime);
 					bookcontainer.transform.localScale = scalevec4;
-					var scaleme5 = bookcontainer.transform.localScale.y - (bookshrink * 0.05f * Time.deltaTime);
 					var scalevec5 = bookcontainer.transform.localScale;
-					scalevec5.y = scaleme5;
+					scalevec5.y = bookcontainer.transform.localScale.y - (bookshrink * 0.05f * Time.deltaTime);
 					bookcontainer.transform.localScale = scalevec5;
 				}else{
-					var rescaleme = 0.1f;
 					var rescalevec1 = bookcontainer.transform.localScale;
-					rescalevec1.x = rescaleme;
+					rescalevec1.x = 0.1f;
 					bookcontainer.transform.localScale = rescalevec1;
-					var rescaleme2 = 0.1f;
 					var rescalevec2 = bookcontainer.transform.localScale;
-					rescalevec2.y = rescaleme2;
+					rescalevec2.y = 0.1f;
 					bookcontainer.transform.localScale = rescalevec2;
 					var startpos23 = -50;
 					var rescalevec23 = bookcontainer.transform.position;
 					rescalevec23.y = startpos23;
 					bookcontainer.transform.position = rescalevec23;
 				}
-				var scaleme6 = bookcontainer.transform.position.y - (bookshrink * 0.4f * Time.deltaTime);
 				var scalevec6 = bookcontainer.transform.position;
-				scalevec6.y = scaleme6;
+				scalevec6.y = bookcontainer.transform.position.y - (bookshrink * 0.4f * Time.deltaTime);
 				bookcontainer.transform.position = scalevec6;
 			}
 		}
