@@ -33,9 +33,8 @@ public partial class mainmenu : MonoBehaviour {
 					scalevec4.y = 0.5f+(fiftyalpha*0.5f);
 					fiftycontainer.transform.localScale = scalevec4;
 					if(fiftyalpha <= 0){
-						var startpos2 = -50;
 						var startpos3 = fiftycontainer.transform.position;
-						startpos3.y = startpos2;
+						startpos3.y = -50;
 						fiftycontainer.transform.position = startpos3;
 					}
 				}
@@ -43,9 +42,8 @@ public partial class mainmenu : MonoBehaviour {
 		}
 		if(specialnews == true){
 			spbanner = specialpromotion-1;
-			var startpos5 = 0;
 			var startpos6 = specialcontainer.transform.position;
-			startpos6.y = startpos5;
+			startpos6.y = 0;
 			specialcontainer.transform.position = startpos6;
 
 			specialbanners[spbanner].transform.position = new Vector3(0, 0, -8);
@@ -82,9 +80,8 @@ public partial class mainmenu : MonoBehaviour {
 				specialbackbutton.SetColor(new Color(1,1,1,specialapha));
 				specialhead.SetColor(new Color(1,1,1,specialapha));
 				if(specialapha <= 0){
-					var recalcilateyourbase = -50;
 					var serviceme = specialcontainer.transform.position;
-					serviceme.y = recalcilateyourbase;
+					serviceme.y = -50;
 					specialcontainer.transform.position = serviceme;
 				}
 			}
@@ -117,9 +114,8 @@ public partial class mainmenu : MonoBehaviour {
 				scalevec10.x = fluffyclouds[loopIndex].transform.position.x - (Time.deltaTime * (loopIndex+1) * 0.025f);
 				fluffyclouds[loopIndex].transform.position = scalevec10;
 				if(fluffyclouds[loopIndex].transform.position.x < -25){
-					var recalc = 25;
 					var recalcpos = fluffyclouds[loopIndex].transform.position;
-					recalcpos.x = recalc;
+					recalcpos.x = 25;
 					fluffyclouds[loopIndex].transform.position = recalcpos;
 				}
 			}
@@ -132,9 +128,8 @@ public partial class mainmenu : MonoBehaviour {
 		}
 
 		if(newgamein == true){
-			var startpos7 = 0;
 			var startpos8 = newgamescontainer.transform.position;
-			startpos8.y = startpos7;
+			startpos8.y = 0;
 			newgamescontainer.transform.position = startpos8;
 
 			var scalevec11 = banner.transform.localScale;
@@ -167,9 +162,8 @@ public partial class mainmenu : MonoBehaviour {
 				whiteback_newgame.SetColor(new Color(1,1,1,newgamesalpha));
 				newgame_back.SetColor(new Color(1,1,1,newgamesalpha));
 			}else{
-				var startpos9 = -50;
 				var startpos10 = newgamescontainer.transform.position;
-				startpos10.y = startpos9;
+				startpos10.y = -50;
 				newgamescontainer.transform.position = startpos10;
 			}
 		}
@@ -246,9 +240,8 @@ public partial class mainmenu : MonoBehaviour {
 			buystarsactive = true;
 			GameControl.fireworks = 2;
 			if(GameControl.gamename != "g01") {
-				var startpos11 = -50;
 				var startpos12 = getallcontainer.transform.position;
-				startpos12.y = startpos11;
+				startpos12.y = -50;
 				getallcontainer.transform.position = startpos12;
 			}
 			audioControl.sfx(0);
@@ -284,9 +277,8 @@ public partial class mainmenu : MonoBehaviour {
 
 
 		if(GameControl.sellprocess == true){
-			var startpos13 = 0;
 			var startpos14 = buyme_container.transform.position;
-			startpos14.y = startpos13;
+			startpos14.y = 0;
 			buyme_container.transform.position = startpos14;
 			lightblue.Hide(false);
 			if(lightbluealpha < 1){
@@ -300,9 +292,8 @@ public partial class mainmenu : MonoBehaviour {
 				lightblue.SetColor(new Color(1,1,1,lightbluealpha));
 				if(lightbluealpha <= 0) {
 					lightblue.Hide(true);
-					var startpos15 = -50;
 					var startpos16 = buyme_container.transform.position;
-					startpos16.y = startpos15;
+					startpos16.y = -50;
 					buyme_container.transform.position = startpos16;
 				}
 			}
@@ -310,9 +301,8 @@ public partial class mainmenu : MonoBehaviour {
 
 		if(storeloading == true){
 			loadingstorecircle.Hide(false);
-			var startpos17 = 0;
 			var startpos18 = loadingstorecircle.transform.position;
-			startpos18.y = startpos17;
+			startpos18.y = 0;
 			loadingstorecircle.transform.position = startpos18;
 			if(circlealpha < 1){
 				circlealpha += 0.1f;
@@ -335,9 +325,8 @@ public partial class mainmenu : MonoBehaviour {
 				loadingstorecircle.SetColor(new Color(1,1,1,circlealpha));
 				if(circlealpha <= 0) {
 					loadingstorecircle.Hide(true);
-					var startpos19 = -150;
 					var startpos20 = loadingstorecircle.transform.position;
-					startpos20.y = startpos19;
+					startpos20.y = -150;
 					loadingstorecircle.transform.position = startpos20;
 				}
 			}
@@ -378,9 +367,8 @@ public partial class mainmenu : MonoBehaviour {
 		}
 		dorestart();
 		if(sellit == true){
-			var startpos21 = 0;
 			var startpos22 = buyme_container.transform.position;
-			startpos22.y = startpos21;
+			startpos22.y = 0;
 			buyme_container.transform.position = startpos22;
 			if(bumbstatus == 0){
 				buttonpercentage = 0.9f;
@@ -475,9 +463,8 @@ public partial class mainmenu : MonoBehaviour {
 					var rescalevec2 = bookcontainer.transform.localScale;
 					rescalevec2.y = 0.1f;
 					bookcontainer.transform.localScale = rescalevec2;
-					var startpos23 = -50;
 					var rescalevec23 = bookcontainer.transform.position;
-					rescalevec23.y = startpos23;
+					rescalevec23.y = -50;
 					bookcontainer.transform.position = rescalevec23;
 				}
 				var scalevec6 = bookcontainer.transform.position;
