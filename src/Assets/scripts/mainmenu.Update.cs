@@ -80,9 +80,9 @@ public partial class mainmenu : MonoBehaviour {
 				specialbackbutton.SetColor(new Color(1,1,1,specialapha));
 				specialhead.SetColor(new Color(1,1,1,specialapha));
 				if(specialapha <= 0){
-					var serviceme = specialcontainer.transform.position;
-					serviceme.y = -50;
-					specialcontainer.transform.position = serviceme;
+					var specialpos = specialcontainer.transform.position;
+					specialpos.y = -50;
+					specialcontainer.transform.position = specialpos;
 				}
 			}
 		}
@@ -110,9 +110,9 @@ public partial class mainmenu : MonoBehaviour {
 		}
 		if(GameControl.game == 4){
 			for(loopIndex=0;loopIndex<fluffyclouds.Length;loopIndex++){
-				var scalevec10 = fluffyclouds[loopIndex].transform.position;
-				scalevec10.x = fluffyclouds[loopIndex].transform.position.x - (Time.deltaTime * (loopIndex+1) * 0.025f);
-				fluffyclouds[loopIndex].transform.position = scalevec10;
+				var cloudpos = fluffyclouds[loopIndex].transform.position;
+				cloudpos.x = fluffyclouds[loopIndex].transform.position.x - (Time.deltaTime * (loopIndex+1) * 0.025f);
+				fluffyclouds[loopIndex].transform.position = cloudpos;
 				if(fluffyclouds[loopIndex].transform.position.x < -25){
 					var recalcpos = fluffyclouds[loopIndex].transform.position;
 					recalcpos.x = 25;
@@ -392,9 +392,9 @@ public partial class mainmenu : MonoBehaviour {
 		if(showbook == true){
 			if(bookmode == 0){
 				book_back.Hide(true);
-				var scalevec = bookcontainer.transform.position;
-				scalevec.y = bookcontainer.transform.position.y - ((bookcontainer.transform.position.y - 0)/10);
-				bookcontainer.transform.position = scalevec;
+				var bookpos = bookcontainer.transform.position;
+				bookpos.y = bookcontainer.transform.position.y - ((bookcontainer.transform.position.y - 0)/10);
+				bookcontainer.transform.position = bookpos;
 				var scalevec2 = bookcontainer.transform.localScale;
 				scalevec2.x = bookcontainer.transform.localScale.x - (((bookcontainer.transform.localScale.x - 1) / 20));
 				bookcontainer.transform.localScale = scalevec2;
@@ -463,13 +463,13 @@ public partial class mainmenu : MonoBehaviour {
 					var rescalevec2 = bookcontainer.transform.localScale;
 					rescalevec2.y = 0.1f;
 					bookcontainer.transform.localScale = rescalevec2;
-					var rescalevec23 = bookcontainer.transform.position;
-					rescalevec23.y = -50;
-					bookcontainer.transform.position = rescalevec23;
+					var hiddenpos = bookcontainer.transform.position;
+					hiddenpos.y = -50;
+					bookcontainer.transform.position = hiddenpos;
 				}
-				var scalevec6 = bookcontainer.transform.position;
-				scalevec6.y = bookcontainer.transform.position.y - (bookshrink * 0.4f * Time.deltaTime);
-				bookcontainer.transform.position = scalevec6;
+				var bookpos = bookcontainer.transform.position;
+				bookpos.y = bookcontainer.transform.position.y - (bookshrink * 0.4f * Time.deltaTime);
+				bookcontainer.transform.position = bookpos;
 			}
 		}
 	}
