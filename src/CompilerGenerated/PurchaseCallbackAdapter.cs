@@ -3,9 +3,9 @@ namespace CompilerGenerated
     [System.Serializable]
     internal sealed class PurchaseCallbackAdapter
     {
-        protected SignalTarget target;
+        protected System.Action target;
 
-        public PurchaseCallbackAdapter(SignalTarget from)
+        public PurchaseCallbackAdapter(System.Action from)
         {
             this.target = from;
         }
@@ -15,7 +15,7 @@ namespace CompilerGenerated
             this.target.Invoke();
         }
 
-        public static System.Action<GooglePurchase> Adapt(SignalTarget from)
+        public static System.Action<GooglePurchase> Adapt(System.Action from)
         {
             return new System.Action<GooglePurchase>(new PurchaseCallbackAdapter(from).Invoke);
         }

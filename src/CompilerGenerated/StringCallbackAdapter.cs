@@ -3,9 +3,9 @@ namespace CompilerGenerated
     [System.Serializable]
     internal sealed class StringCallbackAdapter
     {
-        protected SignalTarget target;
+        protected System.Action target;
 
-        public StringCallbackAdapter(SignalTarget from)
+        public StringCallbackAdapter(System.Action from)
         {
             this.target = from;
         }
@@ -15,7 +15,7 @@ namespace CompilerGenerated
             this.target.Invoke();
         }
 
-        public static System.Action<string> Adapt(SignalTarget from)
+        public static System.Action<string> Adapt(System.Action from)
         {
             return new System.Action<string>(new StringCallbackAdapter(from).Invoke);
         }

@@ -3,9 +3,9 @@ namespace CompilerGenerated
     [System.Serializable]
     internal sealed class StringPairCallbackAdapter
     {
-        protected SignalTarget target;
+        protected System.Action target;
 
-        public StringPairCallbackAdapter(SignalTarget from)
+        public StringPairCallbackAdapter(System.Action from)
         {
             this.target = from;
         }
@@ -15,7 +15,7 @@ namespace CompilerGenerated
             this.target.Invoke();
         }
 
-        public static System.Action<string, string> Adapt(SignalTarget from)
+        public static System.Action<string, string> Adapt(System.Action from)
         {
             return new System.Action<string, string>(new StringPairCallbackAdapter(from).Invoke);
         }
