@@ -1,5 +1,6 @@
 // The puzzle scene (gameScript) and what it hands back to the menu: the sticker and the ranking.
 using System.Globalization;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -34,6 +35,28 @@ public class PuzzleTests
 			Assert.Equal("b01_mainmenu", Application.loadedLevelName);
 			Assert.True(GameControl.finishedgame);
 			Assert.Equal(1, PlayerPrefs.GetInt("numberofplays"));
+		}
+	}
+
+	[Fact]
+	public void FallingBubblesEndThePuzzleOnlyWhenTheLastHasFallen()
+	{
+		using (Game game = new Game().Saved("tutorial5", 1))
+		{
+			typeof(Random).GetField("source", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new System.Random(1));
+			game.Menu("b01").Do("tap obj01", "wait 3").Solve();
+			PackedSprite[] bubbles = ((gameScript)Game.Seen("gameScript").GetComponent(typeof(gameScript))).bubbles;
+			float highest = 50f;
+			while (Application.loadedLevelName == "b01_puzzle1")
+			{
+				highest = -50f;
+				foreach (PackedSprite bubble in bubbles)
+				{
+					highest = System.Math.Max(highest, bubble.transform.position.y);
+				}
+				game.Do("wait 0.05");
+			}
+			Assert.True(highest < -40f, "a bubble was still at " + highest);
 		}
 	}
 

@@ -1270,7 +1270,7 @@ public class gameScript : MonoBehaviour
 					this.by[num7] = this.by[num7] - this.upy[num7] * Time.deltaTime * 1.25f;
 					if (this.by[num7] > -this.lasty)
 					{
-						this.lasty = this.by[num7];
+						this.lasty = -this.by[num7];
 						this.choosenbubble = num7;
 					}
 				}
