@@ -29,7 +29,7 @@ public class AudioControl : MonoBehaviour
 		if (GameControl.soundon == 1)
 		{
 			sourcenumber++;
-			if (sourcenumber > 5)
+			if (sourcenumber > 6)
 			{
 				sourcenumber = 1;
 			}
