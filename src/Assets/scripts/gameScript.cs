@@ -1359,7 +1359,7 @@ public class gameScript : MonoBehaviour
 					this.scal[num30] = this.scal[num30] - (this.scal[num30] - this.shrink) / 15f;
 					this.cx[num30] = this.cx[num30] - (this.cx[num30] - this.sx[num30] + GameControl.iadsoffset) / 20f;
 					this.cy[num30] = this.cy[num30] - (this.cy[num30] - this.sy[num30]) / 20f;
-					if (this.scal[num30] > this.shrink - 0.1f && this.scal[num30] < this.shrink + 0.1f && this.cx[num30] > this.sx[num30] - 0.1f && this.cx[num30] < this.sx[num30] + 0.1f && this.cy[num30] > this.sy[num30] - 0.1f && this.cy[num30] < this.sy[num30] + 0.1f)
+					if (this.scal[num30] > this.shrink - 0.1f && this.scal[num30] < this.shrink + 0.1f && this.cx[num30] > this.sx[num30] - GameControl.iadsoffset - 0.1f && this.cx[num30] < this.sx[num30] - GameControl.iadsoffset + 0.1f && this.cy[num30] > this.sy[num30] - 0.1f && this.cy[num30] < this.sy[num30] + 0.1f)
 					{
 						Debug.Log("done: " + num30);
 						float num45 = -10f + (float)num30 * 1f;
