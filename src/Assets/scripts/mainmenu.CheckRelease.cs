@@ -289,7 +289,7 @@ if(hit.collider.gameObject.name == "button_visitwebsite"){
 	if(infoin==true){
 	scale = icon3.transform.localScale; scale.x = 0.9f; icon3.transform.localScale = scale;
 	scale = icon3.transform.localScale; scale.y = 0.9f; icon3.transform.localScale = scale;
-	placestars(icon3.transform.position.x,icon2.transform.position.y);
+	placestars(icon3.transform.position.x,icon3.transform.position.y);
 	starani=true;
 	audioControl.sfx(6);
 		if(GameControl.storeisamazon==false){
