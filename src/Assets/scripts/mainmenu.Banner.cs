@@ -36,6 +36,7 @@ public partial class mainmenu : MonoBehaviour {
 
    			if (GameControl.PendingBundle.error != null) {
         		Debug.Log("DOWNLOADING ERROR CHECKNEWBANNER");
+        		GameControl.PendingBundle.Dispose ();
        			yield break;
      			}
      
