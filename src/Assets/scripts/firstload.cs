@@ -42,6 +42,7 @@ public class firstload : MonoBehaviour
 		bool flag = true;
 		if (alpha <= 0f)
 		{
+			GameControl.newgame = 1;
 			if (GameControl.testmode == flag)
 			{
 				GameControl.newgame = 2;
@@ -56,7 +57,6 @@ public class firstload : MonoBehaviour
 			GameControl.bootups = PlayerPrefs.GetInt("bootups");
 			GameControl.bootups++;
 			PlayerPrefs.SetInt("bootups", GameControl.bootups);
-			GameControl.newgame = 1;
 			Application.LoadLevel(string.Concat(GameControl.gamename, "_mainmenu"));
 		}
 		if (once)
